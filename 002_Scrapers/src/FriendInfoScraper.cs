@@ -6,11 +6,87 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 
 namespace Scrapers
 {
     public partial class FriendInfoScraper
     {
+        private List<string> t = new List<string>();
+        private int u;
+        private static bool v;
+        private static bool w;
+        private static string x = string.Empty;
+        private static string y = string.Empty;
+        private static string z = string.Empty;
+        private static string aa = string.Empty;
+        private static string ab = string.Empty;
+        private List<string> ac = new List<string>();
+        private int ad;
+        private int ae;
+        private static string af = string.Empty;
+
+        public bool isStopFriendInfoScraper = false;
+        public List<Thread> lstThreadsGroupMemberScraper = new List<Thread>();
+        private readonly object lockrThreadControllerGroupScraper = new object();
+        private int countThreadControllerGroupMemberScraper = 0;
+
+        /// <summary>Profile ids (or names) whose information the friend extractors look up.</summary>
+        public List<string> LstFBIDExtractorList = new List<string>();
+        public List<string> LstProfileURLsFriendInfoScraper = new List<string>();
+        public static string ExportFilePathFBIDExtractor = string.Empty;
+        private List<string> listFriendId = new List<string>();
+        private List<string> sgroupid = new List<string>();
+        private Dictionary<string, string> DicIds = new Dictionary<string, string>();
+
+        private static string getBetween(string strSource, string strStart, string strEnd)
+        {
+            return Utils.getBetween(strSource, strStart, strEnd);
+        }
+
+        private int ExtractFriendCount(ref FacebookUser fbUser, string userId)
+        {
+            return 0;
+        }
+
+        private int ExtractFriendCount(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId)
+        {
+            return 0;
+        }
+
+        private List<string> ExtractFriendIdsFb(ref FacebookUser fbUser, ref string userId, int friendCount)
+        {
+            return new List<string>();
+        }
+
+        private List<string> ExtractFriendIdsFb(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, ref string userId, int friendCount)
+        {
+            return new List<string>();
+        }
+
+        private List<string> GetFirendId(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId, string profile)
+        {
+            return new List<string>();
+        }
+
+        private List<string> FriendsTotalId(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId, string profileId)
+        {
+            return new List<string>();
+        }
+
+        private List<string> GetAllFriends(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId)
+        {
+            return new List<string>();
+        }
+
+        private void ExtractFriendOfFriendsInformation(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, List<string> friends, string profileUrl, string userId)
+        {
+        }
+
+        private void OwnExtractFriendsInformationFacebooker(ref FacebookUser fbUser, List<string> friendIds)
+        {
+        }
+
         public void ExtractFriendsInformationFacebooker(ref FacebookUser fbUser)
         {
             JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
