@@ -6,7 +6,7 @@ dotnet build FaceDominator.slnx -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.exe)
 status=0
 MONO_IOMAP=all xvfb-run -a mono "$runner" tests/FaceDominator.Tests/bin/Debug/net48/FaceDominator.Tests.dll \
-  -noappdomain -parallel none -xml tests/results.xml || status=$?
+  -parallel none -xml tests/results.xml || status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("tests/results.xml").getroot().find("assembly")
