@@ -2,6 +2,9 @@
 # Builds everything and runs the xunit tests under Mono and Xvfb; prints "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
+# One run at a time on a machine: the tests start the site stand-in on a fixed local port.
+exec 9>/tmp/facedominator-tests.lock
+flock 9
 dotnet build FaceDominator.slnx -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.exe)
 status=0
