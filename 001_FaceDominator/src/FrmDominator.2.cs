@@ -400,7 +400,7 @@ namespace FaceDominator
                     MessageBox.Show("Please Load Campaign Accounts !");
                     return;
                 }
-                if (lstLoadedFanPageURLsCmpFanPageLiker.Count < 1 && string.IsNullOrEmpty(lblCampaigns_cmpFanPageLiker_LoadAccountsPath.Text))
+                if (lstLoadedFanPageURLsCmpFanPageLiker.Count < 1 && string.IsNullOrEmpty(lblCampaigns_cmpFanPageLiker_LoadFanPageURLsPath.Text))
                 {
                     JalnotecLogHelper.log.Info("Please Load Campaign Fan Page URLs !");
                     JalnotecLogHelper.log.Debug("Please Load Campaign Fan Page URLs !");
@@ -416,7 +416,7 @@ namespace FaceDominator
                     MessageBox.Show("Please Load Campaign Fan Page Comments !");
                     return;
                 }
-                if (lstLoadedFanPageMessagesCmpFanPageLiker.Count < 1 && string.IsNullOrEmpty(lblCampaigns_cmpFanPageLiker_LoadAccountsPath.Text))
+                if (lstLoadedFanPageMessagesCmpFanPageLiker.Count < 1 && string.IsNullOrEmpty(lblCampaigns_cmpFanPageLiker_LoadFanPageMessagesPath.Text))
                 {
                     JalnotecLogHelper.log.Info("Please Load Campaign Fan Page Messages !");
                     JalnotecLogHelper.log.Debug("Please Load Campaign Fan Page Messages !");

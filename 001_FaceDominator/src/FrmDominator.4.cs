@@ -546,13 +546,16 @@ namespace FaceDominator
 
         private void tabControl6_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            if (tabControl6.SelectedTab == tabControl6.TabPages["tabPageCampaignProcess"])
+            {
+                BindAccountInCmpGrid(GetAllCampaignAccount());
+            }
         }
 
 
         /// <summary>
-        /// Runs when the user deletes a message row. It reads three cells from the first selected
-        /// row, asks for confirmation, and on Yes deletes the matching stored message through
+        /// Runs when the user deletes a message row. It reads three cells from the row being
+        /// deleted, asks for confirmation, and on Yes deletes the matching stored message through
         /// MessageRepository.DeleteSelectedRowData before the grid removes the row.
         /// </summary>
         private void grvMessages_MessageReply_MessageDetails_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -565,16 +568,16 @@ namespace FaceDominator
 
                 // The cell names must match the grid columns exactly, including
                 // "MassageSenderName" as spelled; a null cell value makes ToString throw.
-                string userName = grvMessages_MessageReply_MessageDetails.SelectedRows[0].Cells["UserName"].Value.ToString();
-                string messageSenderName = grvMessages_MessageReply_MessageDetails.SelectedRows[0].Cells["MassageSenderName"].Value.ToString();
-                string messageReadParticipants = grvMessages_MessageReply_MessageDetails.SelectedRows[0].Cells["MessagingReadParticipants"].Value.ToString();
+                string userName = e.Row.Cells["UserName"].Value.ToString();
+                string messageSenderName = e.Row.Cells["MassageSenderName"].Value.ToString();
+                string messageReadParticipants = e.Row.Cells["MessagingReadParticipants"].Value.ToString();
 
                 DeleteSelectedRowMessage.UserName = userName;
                 DeleteSelectedRowMessage.MsgSenderName = messageSenderName;
                 DeleteSelectedRowMessage.MessagingReadParticipants = messageReadParticipants;
 
                 // The values are read before the prompt, so the Message passed to the repository
-                // reflects the row selected when the delete began.
+                // reflects the row being deleted.
                 DialogResult dialogResult = MessageBox.Show("Do you want to delete row  from Data Table and Grid.", "", MessageBoxButtons.YesNo);
                 if (dialogResult == DialogResult.Yes)
                 {

@@ -2,6 +2,7 @@
  * The form's constructor and the members its four pieces share: the worker objects each tab
  * hands its values to, the lists the campaign loaders fill, the shared objSetting that every
  * loader passes to InsertOrUpdateSetting, and the grid helpers of the Campaign Process tab.
+ * At start the form reloads the saved accounts file, the group campaigns and the stored messages.
  */
 using BaseLib;
 using FaceDominator.Domain;
@@ -12,7 +13,9 @@ using Scrapers;
 using Search;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -38,6 +41,31 @@ namespace FaceDominator
         public FrmDominator()
         {
             InitializeComponent();
+            this.Load += new EventHandler(this.FrmDominator_Load);
+        }
+
+        /// <summary>
+        /// Runs once the window exists, since DefaultLoadAccounts reaches the controls through Invoke:
+        /// reloads the saved accounts file on its own thread, then the group campaigns and messages.
+        /// </summary>
+        private void FrmDominator_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                DataTable dtSetting = Database.Select("SELECT FilePath FROM tb_Setting WHERE Module = @p0 AND FileType = @p1",
+                    "Accounts_ManageAccounts", "Accounts_ManageAccounts_LoadAccounts");
+                if (dtSetting.Rows.Count > 0 && File.Exists(dtSetting.Rows[0]["FilePath"].ToString()))
+                {
+                    Thread thread = new Thread(DefaultLoadAccounts) { IsBackground = true };
+                    thread.Start(dtSetting.Rows[0]["FilePath"].ToString());
+                }
+                LoadCampaignData("Group Posting");
+                grvMessages_MessageReply_MessageDetails.DataSource = Database.Select("SELECT UserName, MassageSenderName, MessagingReadParticipants FROM tb_Message");
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
         }
 
         /// <summary>Runs LoadAccounts off the UI thread; its file dialog needs an STA thread.</summary>
@@ -48,20 +76,72 @@ namespace FaceDominator
             thread.Start();
         }
 
+        /// <summary>Stores the file path of the setting's Module and FileType, replacing the one stored before.</summary>
         private void InsertOrUpdateSetting(Setting setting)
         {
+            try
+            {
+                Database.Execute("INSERT OR REPLACE INTO tb_Setting (Module, FileType, FilePath) VALUES (@p0, @p1, @p2)",
+                    setting.Module, setting.FileType, setting.FilePath);
+                JalnotecLogHelper.log.Debug("Setting Saved : " + setting.FileType + " : " + setting.FilePath);
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
         }
 
+        /// <summary>
+        /// Shows the stored campaigns of the module in the scheduler and request-manager grids, the
+        /// campaign name first, and lists their names in the edit-campaign picker.
+        /// </summary>
         private void LoadCampaignData(string module)
         {
+            try
+            {
+                DataTable dtCampaigns = new DataTable();
+                foreach (string column in new[] { "GroupCampaignName", "Account", "PicFilePath", "VideoFilePath", "MessageFilePath", "ScheduleTime", "cmpStartTime",
+                    "Accomplish", "NoOfMessage", "MessageMode", "MessageType", "TextMessage", "Group URLs File Path" })
+                {
+                    dtCampaigns.Columns.Add(column);
+                }
+                CmbGroups_GroupCampaignManager_EditCampaign.Items.Clear();
+                foreach (GroupCampaign row in objGroupCampaignManagerRepository.GetAllAccount(new GroupCampaign { Module = module }))
+                {
+                    dtCampaigns.Rows.Add(row.GroupCampaignName, row.Account, row.PicFilePath, row.VideoFilePath, row.MessageFilePath, row.ScheduleTime, row.cmpStartTime,
+                        row.Accomplish, row.NoOfMessage, row.MessageMode, row.MessageType, row.TextMessage, row.GroupUrlsFilePath);
+                    CmbGroups_GroupCampaignManager_EditCampaign.Items.Add(row.GroupCampaignName);
+                }
+                grvGroup_ViewSchedulerTask_CampaignScheduler.DataSource = dtCampaigns;
+                dgvGroupRequestManager.DataSource = dtCampaigns.Copy();
+                JalnotecLogHelper.log.Info("Campaigns Loaded : " + dtCampaigns.Rows.Count);
+                JalnotecLogHelper.log.Debug("Campaigns Loaded : " + dtCampaigns.Rows.Count);
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
         }
 
         private void AddComboBoxInGridView(ref DataGridView grid, string headerText, int index, Color foreColor, Color selectionColor, List<string> items)
         {
+            DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
+            column.HeaderText = headerText;
+            column.Items.AddRange(items.ToArray());
+            column.DefaultCellStyle.ForeColor = foreColor;
+            column.DefaultCellStyle.SelectionForeColor = selectionColor;
+            grid.Columns.Insert(index, column);
         }
 
         private void AddButtonInGridView(ref DataGridView grid, string text, int index, Color foreColor, Color selectionColor)
         {
+            DataGridViewButtonColumn column = new DataGridViewButtonColumn();
+            column.HeaderText = text;
+            column.Text = text;
+            column.UseColumnTextForButtonValue = true;
+            column.DefaultCellStyle.ForeColor = foreColor;
+            column.DefaultCellStyle.SelectionForeColor = selectionColor;
+            grid.Columns.Insert(index, column);
         }
     }
 }

@@ -35,6 +35,7 @@ namespace FaceDominator.Tests
             Assert.False(FBGlobals.loadedAccountsDictionary.ContainsKey("erin"));
             Assert.Equal(4, Ui.Run(() => Ui.Field<ComboBox>(form, "cmbScraper__CustomAudiencesScraper_Accounts").Items.Count));
             Ui.Run(() => form.Close());
+            File.Delete(file);
         }
     }
 }
