@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using BaseLib;
 
 namespace Accounts
@@ -53,6 +55,27 @@ namespace Accounts
                 fbUser.isloggedin = false;
                 JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
             }
+        }
+
+        /// <summary>The ids of the logged-in user's friends, read from the site's friend list.</summary>
+        public List<string> GetFriendIds(ref FacebookUser fbUser)
+        {
+            List<string> lstFriendIds = new List<string>();
+            try
+            {
+                string pageSource = fbUser.jalnotecHttpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbFriendListUrl));
+                foreach (Match match in Regex.Matches(pageSource, "\"uid\":\"([0-9]+)\""))
+                {
+                    lstFriendIds.Add(match.Groups[1].Value);
+                }
+                JalnotecLogHelper.log.Info("Friends Found : " + lstFriendIds.Count + " With Username : " + fbUser.username);
+                JalnotecLogHelper.log.Debug("Friends Found : " + lstFriendIds.Count + " With Username : " + fbUser.username);
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+            return lstFriendIds;
         }
     }
 }

@@ -26,6 +26,9 @@ namespace BaseLib
         public readonly string fbAllFriendsUrl;
         public readonly string fbfacebookSearchPhpQUrl;
         public readonly string GroupsGroupCampaignManagerPostAjaxBrowserListGroupMemberUrl;
+        public readonly string fbFriendListUrl;
+        public readonly string fbPhotoTagUrl;
+        public readonly string fbPageInviteUrl;
 
         public FBGlobals(string baseUrl)
         {
@@ -36,6 +39,9 @@ namespace BaseLib
             fbAllFriendsUrl = fbhomeurl + "ajax/browser/list/allfriends/";
             fbfacebookSearchPhpQUrl = fbhomeurl + "search.php?q=";
             GroupsGroupCampaignManagerPostAjaxBrowserListGroupMemberUrl = fbhomeurl + "ajax/browser/list/group_members/?id=";
+            fbFriendListUrl = fbhomeurl + "ajax/typeahead/first_degree.php";
+            fbPhotoTagUrl = fbhomeurl + "ajax/photo_tags/add.php";
+            fbPageInviteUrl = fbhomeurl + "ajax/pages/invite/send.php";
         }
     }
 }

@@ -1,5 +1,17 @@
+/*
+ * Fan Page Inviter: StartFanPageInviter starts one worker thread for each loaded account, at most
+ * NoOfThreadsFanPageInviter at once (a counter under a lock, with Monitor.Wait/Pulse). A worker logs
+ * its account in through AccountManager when it is not logged in, reads the account's friends and
+ * invites up to FanPageInviterNoOfFriendSendInviter of them to like each loaded fan page URL,
+ * waiting a random minDelayFanPageInviter..maxDelayFanPageInviter seconds after each invite.
+ * isStopFanPageInviter ends it; the form's Stop also aborts the threads in lstThreadsFanPageInviter.
+ */
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
+using Accounts;
+using BaseLib;
 
 namespace Pages
 {
@@ -15,8 +27,153 @@ namespace Pages
         public static string ScrapersExprotFilePath = string.Empty;
         public static string ScrapersFansScraperExprotFilePath = string.Empty;
 
+        private readonly object lockrThreadControllerFanPageInviter = new object();
+        private int countThreadControllerFanPageInviter = 0;
+
         public void StartFanPageInviter()
         {
+            try
+            {
+                int numberOfThreads = 25;
+                if (NoOfThreadsFanPageInviter > 0)
+                {
+                    numberOfThreads = NoOfThreadsFanPageInviter;
+                }
+                foreach (List<string> listinner in Utils.Split(FBGlobals.listAccounts, numberOfThreads))
+                {
+                    foreach (string account in listinner)
+                    {
+                        try
+                        {
+                            lock (lockrThreadControllerFanPageInviter)
+                            {
+                                if (countThreadControllerFanPageInviter >= listinner.Count)
+                                {
+                                    Monitor.Wait(lockrThreadControllerFanPageInviter);
+                                }
+                                string username = account.Remove(account.IndexOf(':'));
+                                FacebookUser fbUser = null;
+                                FBGlobals.loadedAccountsDictionary.TryGetValue(username, out fbUser);
+                                if (fbUser != null)
+                                {
+                                    Thread workerThread = new Thread(StartMultiThreadsFanPageInviter)
+                                    {
+                                        Name = "workerThread_FanPageInviter_" + username,
+                                        IsBackground = true
+                                    };
+                                    workerThread.Start(new object[] { fbUser });
+                                    countThreadControllerFanPageInviter++;
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+        }
+
+        public void StartMultiThreadsFanPageInviter(object parameters)
+        {
+            try
+            {
+                if (!isStopFanPageInviter)
+                {
+                    lock (lockrThreadControllerFanPageInviter)
+                    {
+                        lstThreadsFanPageInviter.Add(Thread.CurrentThread);
+                    }
+                    FacebookUser fbUser = (FacebookUser)((Array)parameters).GetValue(0);
+                    if (!fbUser.isloggedin)
+                    {
+                        fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
+                        new AccountManager().LoginUsingJalnotecHttp(ref fbUser);
+                    }
+                    if (fbUser.isloggedin)
+                    {
+                        StartActionFanPageInviter(ref fbUser);
+                    }
+                    else
+                    {
+                        JalnotecLogHelper.log.Info("Couldn't Login With Username : " + fbUser.username);
+                        JalnotecLogHelper.log.Debug("Couldn't Login With Username : " + fbUser.username);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+            finally
+            {
+                lock (lockrThreadControllerFanPageInviter)
+                {
+                    countThreadControllerFanPageInviter--;
+                    Monitor.Pulse(lockrThreadControllerFanPageInviter);
+                }
+            }
+        }
+
+        public void StartActionFanPageInviter(ref FacebookUser fbUser)
+        {
+            try
+            {
+                JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
+                List<string> lstFriendIds = new AccountManager().GetFriendIds(ref fbUser);
+                foreach (string pageUrl in lstFanPageUrlCollectionFanPageInviter)
+                {
+                    try
+                    {
+                        string pageSource = httpHelper.getHtmlfromUrl(new Uri(pageUrl));
+                        string pageId = JalnotecHttpHelper.ParseJson(pageSource, "pageID");
+                        string fb_dtsg = JalnotecHttpHelper.Get_fb_dtsg(pageSource);
+                        if (string.IsNullOrEmpty(pageId))
+                        {
+                            JalnotecLogHelper.log.Info("Fan Page Not Found : " + pageUrl + " With Username : " + fbUser.username);
+                            JalnotecLogHelper.log.Debug("Fan Page Not Found : " + pageUrl + " With Username : " + fbUser.username);
+                            continue;
+                        }
+                        foreach (string friendId in lstFriendIds.Take(FanPageInviterNoOfFriendSendInviter))
+                        {
+                            if (isStopFanPageInviter)
+                            {
+                                return;
+                            }
+                            string postData = "fb_dtsg=" + Uri.EscapeDataString(fb_dtsg) + "&page_id=" + pageId + "&invitee=" + friendId;
+                            string response = httpHelper.postFormData(new Uri(FBGlobals.Instance.fbPageInviteUrl), postData, pageUrl);
+                            if (JalnotecHttpHelper.ParseJson(response, "invited") == friendId)
+                            {
+                                JalnotecLogHelper.log.Info("Invited Friend : " + friendId + " To Fan Page : " + pageUrl + " With Username : " + fbUser.username);
+                                JalnotecLogHelper.log.Debug("Invited Friend : " + friendId + " To Fan Page : " + pageUrl + " With Username : " + fbUser.username);
+                            }
+                            else
+                            {
+                                JalnotecLogHelper.log.Info("Couldn't Invite Friend : " + friendId + " To Fan Page : " + pageUrl + " : " + JalnotecHttpHelper.ParseJson(response, "error"));
+                                JalnotecLogHelper.log.Debug("Couldn't Invite Friend : " + friendId + " To Fan Page : " + pageUrl + " : " + JalnotecHttpHelper.ParseJson(response, "error"));
+                            }
+                            int delay = new Random().Next(minDelayFanPageInviter, maxDelayFanPageInviter + 1);
+                            JalnotecLogHelper.log.Debug("Delay For : " + delay + " Seconds");
+                            Thread.Sleep(delay * 1000);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                    }
+                }
+                JalnotecLogHelper.log.Info("Process Completed With Username : " + fbUser.username);
+                JalnotecLogHelper.log.Debug("Process Completed With Username : " + fbUser.username);
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
         }
     }
 }
