@@ -978,7 +978,7 @@ namespace Scrapers
                         string Gender = string.Empty;
                         string Locale = string.Empty;
 
-                        string UriInfo = item.Replace(@"https://www.facebook.com/", FBGlobals.Instance.fbgraphUrl).Replace("?ref/about","/");
+                        string UriInfo = item.Replace(FBGlobals.Instance.fbhomeurl, FBGlobals.Instance.fbgraphUrl).Replace("?ref/about","/");
 
                         string URL = UriInfo;
 

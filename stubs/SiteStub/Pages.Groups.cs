@@ -1,0 +1,25 @@
+// The stand-in's group page. One page method; each job's markup on it is one part of the body below.
+using System.Linq;
+
+namespace SiteStub
+{
+    public partial class Site
+    {
+        /// <summary>A group's page: its name as the page title and, in the header, its id and member count.</summary>
+        [Page("/groups/(?<id>[0-9]+)/?")]
+        private string GroupPage(Request request)
+        {
+            Group group = Data.GroupById(request.Match.Groups["id"].Value);
+            if (group == null)
+            {
+                return null;
+            }
+            string header = "<div id=\"groupHeader\"><h1>" + H(group.name) + "</h1>"
+                + "<a href=\"/search/" + group.id + "/members/?group_id=" + group.id + "\"><span id=\"count_text\">" + group.members.Count + " members</span></a></div>";
+            string posts = "<div id=\"posts\">" + string.Concat(group.posts.Select(p => "<div class=\"post\" data-author=\"" + p.author + "\">" + H(p.text)
+                + (string.IsNullOrEmpty(p.picture) ? string.Empty : "<img alt=\"" + H(p.picture) + "\" />")
+                + (string.IsNullOrEmpty(p.video) ? string.Empty : "<a class=\"video\">" + H(p.video) + "</a>") + "</div>")) + "</div>";
+            return Layout(request, group.name, header + posts);
+        }
+    }
+}
