@@ -44,7 +44,6 @@ namespace FaceDominator
                         objGroupManager.LstGroupUrlsGroupInviter = lstModified.Distinct().ToList();
 
                         DateTime end1 = DateTime.Now;
-                        lblGroups_GroupInviter_GroupURLsCount.Text = objGroupManager.LstGroupUrlsGroupInviter.Count.ToString();
                         
                         string strTimeTaken = (end1 - start1).TotalSeconds.ToString();
                         foreach (var item in lstModified)
@@ -59,6 +58,7 @@ namespace FaceDominator
                                 objGroupManager.LstGroupUrlsGroupInviter.Remove(item);
                             }
                         }
+                        lblGroups_GroupInviter_GroupURLsCount.Text = objGroupManager.LstGroupUrlsGroupInviter.Count.ToString();
                         objSetting.Module = "Groups_GroupInviter";
                         objSetting.FileType = "Groups_GroupInviter_LoadGroupURLs";
                         objSetting.FilePath = objOpenFileDialog.FileName;
@@ -93,10 +93,10 @@ namespace FaceDominator
                     int defaultThreadCount = 25;
                     int maxThreadCount = 25 * processorCount;
 
-                    if (!string.IsNullOrEmpty(txtEvents_EventCreator_Threads.Text)
-                        && regex.IsMatch(txtEvents_EventCreator_Threads.Text))
+                    if (!string.IsNullOrEmpty(txtGroups_GroupInviter_Threads.Text)
+                        && regex.IsMatch(txtGroups_GroupInviter_Threads.Text))
                     {
-                        defaultThreadCount = Convert.ToInt32(txtEvents_EventCreator_Threads.Text);
+                        defaultThreadCount = Convert.ToInt32(txtGroups_GroupInviter_Threads.Text);
                     }
 
                     #endregion
@@ -194,7 +194,7 @@ namespace FaceDominator
                         objPhotoManager.LstPhotoTaggingURLsPhotoTagging = lstModified.Distinct().ToList();
 
                         DateTime end1 = DateTime.Now;
-                        lblGroups_GroupInviter_GroupURLsCount.Text = objPhotoManager.LstPhotoTaggingURLsPhotoTagging.Count.ToString();
+                        lblPhotos_TagPhoto_PhotoTagURLsCount.Text = objPhotoManager.LstPhotoTaggingURLsPhotoTagging.Count.ToString();
 
                         string strTimeTaken = (end1 - start1).TotalSeconds.ToString();
 

@@ -690,6 +690,7 @@ namespace FaceDominator
                     {
                         intNoOfThread = 25;
                     }
+                    objGroupManager.NoOfThreadsGroupFansScraper = intNoOfThread;
                     try
                     {
                         // A failed delay parse is logged and skipped, which leaves the static

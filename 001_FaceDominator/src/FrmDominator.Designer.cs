@@ -23,6 +23,8 @@ namespace FaceDominator
         private TextBox Group_GroupInviter_NoOfFriends;
         private TextBox txtGroupManager_GroupInviter_DelayMin;
         private TextBox txtGroupManager_GroupInviter_DelayMax;
+        private TextBox txtGroups_GroupInviter_Threads;
+        private CheckBox chkGroups_GroupInviter_Export;
         private Button btnGroups_GroupInviter_Start;
         private RadioButton rdbGroup_GroupCampaignManager_Onlymessage;
         private RadioButton rdbGroup_GroupCampaignManager_OnlyPicWithMessage;
@@ -83,6 +85,7 @@ namespace FaceDominator
         private TabControl tabPhotos;
         private Button btnPhotos_TagPhoto_LoadPhotoTagURLs;
         private Label lblPhotos_TagPhoto_PhotoTagURLsPath;
+        private Label lblPhotos_TagPhoto_PhotoTagURLsCount;
         private TextBox txtPhotos_TagPhoto_TagNoOfFriends;
         private TextBox txtPhotos_TagPhoto_Threads;
         private TextBox txtPhoto_TagPhoto_DelayMin;
@@ -232,9 +235,12 @@ namespace FaceDominator
             this.Group_GroupInviter_NoOfFriends = Make<TextBox>("Group_GroupInviter_NoOfFriends", "5");
             this.txtGroupManager_GroupInviter_DelayMin = Make<TextBox>("txtGroupManager_GroupInviter_DelayMin", "10");
             this.txtGroupManager_GroupInviter_DelayMax = Make<TextBox>("txtGroupManager_GroupInviter_DelayMax", "20");
+            this.txtGroups_GroupInviter_Threads = Make<TextBox>("txtGroups_GroupInviter_Threads", "25");
+            this.chkGroups_GroupInviter_Export = Make<CheckBox>("chkGroups_GroupInviter_Export", "Export");
+            this.chkGroups_GroupInviter_Export.CheckedChanged += new System.EventHandler(this.chkGroups_GroupInviter_Export_CheckedChanged);
             this.btnGroups_GroupInviter_Start = Make<Button>("btnGroups_GroupInviter_Start", "Start");
             this.btnGroups_GroupInviter_Start.Click += new System.EventHandler(this.btnGroups_GroupInviter_Start_Click);
-            AddPage(this.tabGroups, "tabPageGroupInviter", "Group Inviter", this.btnGroups_GroupInviter_LoadGroupURLs, this.lblGroups_GroupInviter_GroupURLsPath, this.lblGroups_GroupInviter_GroupURLsCount, Caption("Friends to invite :"), this.Group_GroupInviter_NoOfFriends, Caption("Delay min :"), this.txtGroupManager_GroupInviter_DelayMin, Caption("max :"), this.txtGroupManager_GroupInviter_DelayMax, this.btnGroups_GroupInviter_Start);
+            AddPage(this.tabGroups, "tabPageGroupInviter", "Group Inviter", this.btnGroups_GroupInviter_LoadGroupURLs, this.lblGroups_GroupInviter_GroupURLsPath, this.lblGroups_GroupInviter_GroupURLsCount, Caption("Friends to invite :"), this.Group_GroupInviter_NoOfFriends, Caption("Delay min :"), this.txtGroupManager_GroupInviter_DelayMin, Caption("max :"), this.txtGroupManager_GroupInviter_DelayMax, Caption("Threads :"), this.txtGroups_GroupInviter_Threads, this.chkGroups_GroupInviter_Export, this.btnGroups_GroupInviter_Start);
             this.rdbGroup_GroupCampaignManager_Onlymessage = Make<RadioButton>("rdbGroup_GroupCampaignManager_Onlymessage", "Only Message");
             this.rdbGroup_GroupCampaignManager_OnlyPicWithMessage = Make<RadioButton>("rdbGroup_GroupCampaignManager_OnlyPicWithMessage", "Only Picture with message");
             this.rdbGroup_GroupCampaignManager_Video = Make<RadioButton>("rdbGroup_GroupCampaignManager_Video", "Video");
@@ -337,6 +343,7 @@ namespace FaceDominator
             this.CmbGroups_GroupFansScraper_StartProcessUsing = Make<ComboBox>("CmbGroups_GroupFansScraper_StartProcessUsing", string.Empty);
             this.CmbGroups_GroupFansScraper_StartProcessUsing.DropDownStyle = ComboBoxStyle.DropDownList;
             this.CmbGroups_GroupFansScraper_StartProcessUsing.Width = 260;
+            this.CmbGroups_GroupFansScraper_StartProcessUsing.Items.AddRange(new object[] { "Scrape Members Using Group Urls" });
             this.txtGroups_GroupFansScraper_Threads = Make<TextBox>("txtGroups_GroupFansScraper_Threads", "25");
             this.txtGroup_GroupFansScraper_DelayMin = Make<TextBox>("txtGroup_GroupFansScraper_DelayMin", "10");
             this.txtGroup_GroupFansScraper_DelayMax = Make<TextBox>("txtGroup_GroupFansScraper_DelayMax", "20");
@@ -349,13 +356,14 @@ namespace FaceDominator
             this.btnPhotos_TagPhoto_LoadPhotoTagURLs = Make<Button>("btnPhotos_TagPhoto_LoadPhotoTagURLs", "Load Photo URLs");
             this.btnPhotos_TagPhoto_LoadPhotoTagURLs.Click += new System.EventHandler(this.btnPhotos_TagPhoto_LoadPhotoTagURLs_Click);
             this.lblPhotos_TagPhoto_PhotoTagURLsPath = Make<Label>("lblPhotos_TagPhoto_PhotoTagURLsPath", "");
+            this.lblPhotos_TagPhoto_PhotoTagURLsCount = Make<Label>("lblPhotos_TagPhoto_PhotoTagURLsCount", "0");
             this.txtPhotos_TagPhoto_TagNoOfFriends = Make<TextBox>("txtPhotos_TagPhoto_TagNoOfFriends", "5");
             this.txtPhotos_TagPhoto_Threads = Make<TextBox>("txtPhotos_TagPhoto_Threads", "25");
             this.txtPhoto_TagPhoto_DelayMin = Make<TextBox>("txtPhoto_TagPhoto_DelayMin", "10");
             this.txtPhoto_TagPhoto_DelayMax = Make<TextBox>("txtPhoto_TagPhoto_DelayMax", "20");
             this.btnPhotos_TagPhoto_Start = Make<Button>("btnPhotos_TagPhoto_Start", "Start");
             this.btnPhotos_TagPhoto_Start.Click += new System.EventHandler(this.btnPhotos_TagPhoto_Start_Click);
-            AddPage(this.tabPhotos, "tabPageTagPhoto", "Tag Photo", this.btnPhotos_TagPhoto_LoadPhotoTagURLs, this.lblPhotos_TagPhoto_PhotoTagURLsPath, Caption("Friends to tag :"), this.txtPhotos_TagPhoto_TagNoOfFriends, Caption("Threads :"), this.txtPhotos_TagPhoto_Threads, Caption("Delay min :"), this.txtPhoto_TagPhoto_DelayMin, Caption("max :"), this.txtPhoto_TagPhoto_DelayMax, this.btnPhotos_TagPhoto_Start);
+            AddPage(this.tabPhotos, "tabPageTagPhoto", "Tag Photo", this.btnPhotos_TagPhoto_LoadPhotoTagURLs, this.lblPhotos_TagPhoto_PhotoTagURLsPath, this.lblPhotos_TagPhoto_PhotoTagURLsCount, Caption("Friends to tag :"), this.txtPhotos_TagPhoto_TagNoOfFriends, Caption("Threads :"), this.txtPhotos_TagPhoto_Threads, Caption("Delay min :"), this.txtPhoto_TagPhoto_DelayMin, Caption("max :"), this.txtPhoto_TagPhoto_DelayMax, this.btnPhotos_TagPhoto_Start);
             this.btnPhotos_DownloadPhoto_FanpageUrlURLs = Make<Button>("btnPhotos_DownloadPhoto_FanpageUrlURLs", "Load Photo URLs");
             this.btnPhotos_DownloadPhoto_FanpageUrlURLs.Click += new System.EventHandler(this.btnPhotos_DownloadPhoto_FanpageUrlURLs_Click);
             this.lblPhotos_DownloadPhoto_DownloadPhotoURLsPath = Make<Label>("lblPhotos_DownloadPhoto_DownloadPhotoURLsPath", "");

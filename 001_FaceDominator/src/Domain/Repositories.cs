@@ -65,6 +65,12 @@ namespace FaceDominator.Domain
             Database.Execute("DELETE FROM tb_GroupCampaign WHERE GroupCampaignName = @p0 AND Module = @p1", campaign.GroupCampaignName, campaign.Module);
         }
 
+        /// <summary>Stores the campaign's progress (Accomplish) in its row.</summary>
+        public void UpdateAccomplish(GroupCampaign campaign)
+        {
+            Database.Execute("UPDATE tb_GroupCampaign SET Accomplish = @p0 WHERE GroupCampaignName = @p1 AND Module = @p2", campaign.Accomplish, campaign.GroupCampaignName, campaign.Module);
+        }
+
         /// <summary>The stored group campaigns of the campaign's Module, or all of them when it has none.</summary>
         public ICollection<GroupCampaign> GetAllAccount(GroupCampaign campaign)
         {

@@ -1,10 +1,26 @@
+/*
+ * The Groups tab's workers. Each Start splits the loaded accounts into groups of the set thread
+ * count and runs one worker thread per account, at most a group's size at once (counted under a
+ * lock with Monitor.Wait/Pulse). A worker logs its account in through AccountManager when it is
+ * not logged in, then works through the group URLs, waiting a random min..max number of seconds
+ * between actions and ending once its stop flag is set.
+ */
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
+using Accounts;
+using BaseLib;
+using FaceDominator.Domain;
 
 namespace Groups
 {
     public class GroupManager
     {
+        private static readonly Random random = new Random();
+
         #region Group Inviter
         public List<string> LstGroupUrlsGroupInviter = new List<string>();
         public bool isStopGroupInviter = false;
@@ -17,6 +33,48 @@ namespace Groups
 
         public void StartGroupInviter()
         {
+            StartThreads(NoOfThreadsGroupInviter, string.Empty, lstThreadsGroupInviter, () => isStopGroupInviter, StartActionGroupInviter);
+        }
+
+        /// <summary>Invites the account's friends to each group until AddNoOfFriendsGroupInviter are invited, and reports each invite.</summary>
+        private void StartActionGroupInviter(FacebookUser fbUser)
+        {
+            JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
+            List<string> lstFriendIds = new AccountManager().GetFriendIds(ref fbUser);
+            foreach (string groupUrl in LstGroupUrlsGroupInviter.ToList())
+            {
+                try
+                {
+                    string fb_dtsg = JalnotecHttpHelper.Get_fb_dtsg(httpHelper.getHtmlfromUrl(new Uri(groupUrl)));
+                    int countInvited = 0;
+                    foreach (string friendId in lstFriendIds)
+                    {
+                        if (isStopGroupInviter)
+                        {
+                            return;
+                        }
+                        if (countInvited >= AddNoOfFriendsGroupInviter)
+                        {
+                            break;
+                        }
+                        string response = httpHelper.postFormData(new Uri(FBGlobals.Instance.fbhomeurl + "ajax/groups/members/add_post.php"),
+                            "fb_dtsg=" + fb_dtsg + "&group_id=" + GetGroupId(groupUrl) + "&members=" + friendId, groupUrl);
+                        string status = Utils.getBetween(response, "<div id=\"status\">", "</div>");
+                        JalnotecLogHelper.log.Info(status + " : " + friendId + " In Group : " + groupUrl + " With : " + fbUser.username);
+                        JalnotecLogHelper.log.Debug(status + " : " + friendId + " In Group : " + groupUrl + " With : " + fbUser.username);
+                        if (status == "Invited")
+                        {
+                            countInvited++;
+                            JalnotecFileHelper.ExportDataCSVFile("UserName,GroupUrl,FriendId", fbUser.username + "," + groupUrl + "," + friendId, GroupReportExprotFilePath);
+                            Delay(minDelayGroupInviter, maxDelayGroupInviter);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                }
+            }
         }
         #endregion
 
@@ -35,6 +93,46 @@ namespace Groups
 
         public void StartGroupRequesManager()
         {
+            if (GroupRequestSendUsingGroupUrlFile)
+            {
+                StartThreads(NoOfThreadsGroupRequestManager, string.Empty, lstThreadsGroupGroupRequstManager, () => isStopGroupGroupRequstManager, StartActionGroupRequestManager);
+            }
+        }
+
+        /// <summary>Sends a join request to each group, in batches with the interval between them, and reports each one.</summary>
+        private void StartActionGroupRequestManager(FacebookUser fbUser)
+        {
+            JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
+            int countGroups = 0;
+            foreach (string groupUrl in LstGroupUrlsGroupRequestManager.ToList())
+            {
+                if (isStopGroupGroupRequstManager)
+                {
+                    return;
+                }
+                try
+                {
+                    string pageSource = httpHelper.getHtmlfromUrl(new Uri(groupUrl));
+                    string response = httpHelper.postFormData(new Uri(FBGlobals.Instance.fbhomeurl + "ajax/groups/membership/r2j.php"),
+                        "fb_dtsg=" + JalnotecHttpHelper.Get_fb_dtsg(pageSource) + "&group_id=" + GetGroupId(groupUrl), groupUrl);
+                    string status = Utils.getBetween(response, "<div id=\"status\">", "</div>");
+                    JalnotecLogHelper.log.Info(status + " : " + groupUrl + " With : " + fbUser.username);
+                    JalnotecLogHelper.log.Debug(status + " : " + groupUrl + " With : " + fbUser.username);
+                    JalnotecFileHelper.ExportDataCSVFile("UserName,GroupUrl,Status,Campaign", fbUser.username + "," + groupUrl + "," + status + "," + GroupRequestCampaignName, ExportLocationGroupRequest);
+                    countGroups++;
+                    if (CheckGroupRequestManagerNoOfGroupsInBatch > 0 && countGroups % CheckGroupRequestManagerNoOfGroupsInBatch == 0)
+                    {
+                        JalnotecLogHelper.log.Info("Waiting " + CheckGroupRequestManager_InterbalInMinuts + " Minutes For Next Batch With : " + fbUser.username);
+                        JalnotecLogHelper.log.Debug("Waiting " + CheckGroupRequestManager_InterbalInMinuts + " Minutes For Next Batch With : " + fbUser.username);
+                        Thread.Sleep(CheckGroupRequestManager_InterbalInMinuts * 60 * 1000);
+                    }
+                    Delay(minDelayGroupRequestManager, maxDelayGroupRequestManager);
+                }
+                catch (Exception ex)
+                {
+                    JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                }
+            }
         }
         #endregion
 
@@ -42,12 +140,55 @@ namespace Groups
         public List<string> LstGroup_GroupFansScraperUrls = new List<string>();
         public bool isStopGroupFansScraper = false;
         public List<Thread> lstThreadsGroupFansScraper = new List<Thread>();
+        public int NoOfThreadsGroupFansScraper = 25;
         public static string strGroup_GroupFansScraperProcessUsing = string.Empty;
         public static int minDelayGroupFansScraper = 10;
         public static int maxDelayGroupFansScraper = 20;
+        /// <summary>Where the scraped members go: GroupFansScraper.csv beside the program.</summary>
+        public static string ExportFilePathGroupFansScraper = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GroupFansScraper.csv");
+        private Queue<string> queueGroupFansScraperUrls = new Queue<string>();
 
+        /// <summary>The accounts share the loaded URLs: each worker takes the next one until none is left.</summary>
         public void StartGroupFansScraper()
         {
+            if (strGroup_GroupFansScraperProcessUsing == "Scrape Members Using Group Urls")
+            {
+                queueGroupFansScraperUrls = new Queue<string>(LstGroup_GroupFansScraperUrls);
+                StartThreads(NoOfThreadsGroupFansScraper, string.Empty, lstThreadsGroupFansScraper, () => isStopGroupFansScraper, StartActionGroupFansScraper);
+            }
+        }
+
+        private void StartActionGroupFansScraper(FacebookUser fbUser)
+        {
+            JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
+            while (!isStopGroupFansScraper)
+            {
+                string groupUrl;
+                lock (queueGroupFansScraperUrls)
+                {
+                    if (queueGroupFansScraperUrls.Count < 1)
+                    {
+                        return;
+                    }
+                    groupUrl = queueGroupFansScraperUrls.Dequeue();
+                }
+                try
+                {
+                    string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl + "groups/" + GetGroupId(groupUrl) + "/members/"));
+                    MatchCollection members = Regex.Matches(pageSource, "<a href=\"/profile.php\\?id=(\\d+)\">([^<]*)</a>");
+                    foreach (Match member in members)
+                    {
+                        JalnotecFileHelper.ExportDataCSVFile("GroupUrl,ProfileUrl,Name", groupUrl + "," + FBGlobals.Instance.fbProfileUrl + member.Groups[1].Value + "," + member.Groups[2].Value, ExportFilePathGroupFansScraper);
+                    }
+                    JalnotecLogHelper.log.Info("Scraped Members : " + members.Count + " From Group : " + groupUrl + " With : " + fbUser.username);
+                    JalnotecLogHelper.log.Debug("Scraped Members : " + members.Count + " From Group : " + groupUrl + " With : " + fbUser.username);
+                    Delay(minDelayGroupFansScraper, maxDelayGroupFansScraper);
+                }
+                catch (Exception ex)
+                {
+                    JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                }
+            }
         }
         #endregion
 
@@ -68,8 +209,221 @@ namespace Groups
         public static int CheckGroupCompaignNoOfGroupsInBatch = 0;
         public static int CheckGroupCompaign_InterbalInMinuts = 0;
 
+        /// <summary>Runs the campaign in FbGroupCampaignManagerGlobals with its own account only.</summary>
         public void StartGroupSchedulerTask()
         {
+            StartThreads(NoOfThreadsGroupCamapinScheduler, FbGroupCampaignManagerGlobals.Account.Split(':')[0], lstThreadsGroupCamapinScheduler,
+                () => isStopGroupCamapinScheduler, StartActionGroupCampaignScheduler);
+        }
+
+        /// <summary>
+        /// Posts the campaign's content to each of the account's groups (or to the campaign's
+        /// targeted URLs), as its MessageType and MessageMode say, and stores the number of groups
+        /// posted to as the campaign's Accomplish. Continue starts after the groups already posted
+        /// to; unique post gives each group a message not posted before in this run.
+        /// </summary>
+        private void StartActionGroupCampaignScheduler(FacebookUser fbUser)
+        {
+            JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
+            GroupCampaignManagerRepository objGroupCampaignManagerRepository = new GroupCampaignManagerRepository();
+            GroupCampaign objGroupCampaign = new GroupCampaign { GroupCampaignName = FbGroupCampaignManagerGlobals.GroupCampiagnName, Module = "Group Posting" };
+            List<string> lstGroupUrls = new List<string>();
+            string targetedUrlsFile = string.Empty;
+            if (CheckTargetedGroupUrlsUse)
+            {
+                targetedUrlsFile = objGroupCampaignManagerRepository.GetAllAccount(objGroupCampaign)
+                    .First(c => c.GroupCampaignName == objGroupCampaign.GroupCampaignName).GroupUrlsFilePath;
+                lstGroupUrls = JalnotecFileHelper.ReadFile(targetedUrlsFile);
+            }
+            else
+            {
+                string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl + "bookmarks/groups/"));
+                foreach (Match group in Regex.Matches(pageSource, "href=\"/groups/(\\d+)/\""))
+                {
+                    lstGroupUrls.Add(FBGlobals.Instance.fbhomeurl + "groups/" + group.Groups[1].Value + "/");
+                }
+            }
+            int accomplish = 0;
+            if (chkCountinueProcessGroupCamapinScheduler)
+            {
+                int.TryParse(FbGroupCampaignManagerGlobals.Accomplish, out accomplish);
+            }
+            List<string> lstMessages = LstMessageUrlsGroupCampaignManager.ToList();
+            JalnotecLogHelper.log.Info("Campaign " + objGroupCampaign.GroupCampaignName + " Posting To " + (lstGroupUrls.Count - accomplish) + " Groups With : " + fbUser.username);
+            JalnotecLogHelper.log.Debug("Campaign " + objGroupCampaign.GroupCampaignName + " Posting To " + (lstGroupUrls.Count - accomplish) + " Groups With : " + fbUser.username);
+            foreach (string groupUrl in lstGroupUrls.Skip(accomplish))
+            {
+                if (isStopGroupCamapinScheduler)
+                {
+                    return;
+                }
+                try
+                {
+                    string message = FbGroupCampaignManagerGlobals.TextMessage;
+                    if (FbGroupCampaignManagerGlobals.MessageMode == "Random Message")
+                    {
+                        if (lstMessages.Count < 1)
+                        {
+                            JalnotecLogHelper.log.Info("No Message Left To Post !");
+                            JalnotecLogHelper.log.Debug("No Message Left To Post !");
+                            return;
+                        }
+                        message = lstMessages[RandomNext(0, lstMessages.Count)];
+                        if (ChkViewSchedulerTaskUniquePostPerGroup)
+                        {
+                            lstMessages.Remove(message);
+                        }
+                    }
+                    string pageSource = httpHelper.getHtmlfromUrl(new Uri(groupUrl));
+                    string postData = "fb_dtsg=" + JalnotecHttpHelper.Get_fb_dtsg(pageSource) + "&group_id=" + GetGroupId(groupUrl) + "&message=" + Uri.EscapeDataString(message);
+                    if (FbGroupCampaignManagerGlobals.MessageType == "Only Picture with message")
+                    {
+                        postData += "&picture=" + Uri.EscapeDataString(Path.GetFileName(LstPicUrlsGroupCampaignManager[RandomNext(0, LstPicUrlsGroupCampaignManager.Count)]));
+                    }
+                    else if (FbGroupCampaignManagerGlobals.MessageType != "Only Message")
+                    {
+                        postData += "&video=" + Uri.EscapeDataString(LstVideoUrlsGroupCampaignManager[RandomNext(0, LstVideoUrlsGroupCampaignManager.Count)]);
+                    }
+                    string response = httpHelper.postFormData(new Uri(FBGlobals.Instance.fbhomeurl + "ajax/groups/post.php"), postData, groupUrl);
+                    string status = Utils.getBetween(response, "<div id=\"status\">", "</div>");
+                    JalnotecLogHelper.log.Info(status + " : " + groupUrl + " With : " + fbUser.username);
+                    JalnotecLogHelper.log.Debug(status + " : " + groupUrl + " With : " + fbUser.username);
+                    if (status != "Posted")
+                    {
+                        continue;
+                    }
+                    accomplish++;
+                    objGroupCampaign.Accomplish = accomplish.ToString();
+                    FbGroupCampaignManagerGlobals.Accomplish = objGroupCampaign.Accomplish;
+                    objGroupCampaignManagerRepository.UpdateAccomplish(objGroupCampaign);
+                    if (ChkbGroupViewSchedulerTaskRemoveUrl && CheckTargetedGroupUrlsUse)
+                    {
+                        File.WriteAllLines(targetedUrlsFile, JalnotecFileHelper.ReadFile(targetedUrlsFile).Where(url => url != groupUrl));
+                    }
+                    if (CheckGroupCompaignNoOfGroupsInBatch > 0 && accomplish % CheckGroupCompaignNoOfGroupsInBatch == 0)
+                    {
+                        JalnotecLogHelper.log.Info("Waiting " + CheckGroupCompaign_InterbalInMinuts + " Minutes For Next Batch With : " + fbUser.username);
+                        JalnotecLogHelper.log.Debug("Waiting " + CheckGroupCompaign_InterbalInMinuts + " Minutes For Next Batch With : " + fbUser.username);
+                        Thread.Sleep(CheckGroupCompaign_InterbalInMinuts * 60 * 1000);
+                    }
+                    Delay(minDelayGroupManager, maxDelayGroupManager);
+                }
+                catch (Exception ex)
+                {
+                    JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                }
+            }
+        }
+        #endregion
+
+        #region Threads
+
+        /// <summary>
+        /// Starts a worker for each loaded account (only accountName's when it is given), at most
+        /// noOfThreads at once, unless isStop says the job is stopped.
+        /// </summary>
+        private void StartThreads(int noOfThreads, string accountName, List<Thread> lstThreads, Func<bool> isStop, Action<FacebookUser> action)
+        {
+            try
+            {
+                object lockrThreadController = new object();
+                int countThreadController = 0;
+                foreach (List<string> listAccount in Utils.Split(FBGlobals.listAccounts, noOfThreads > 0 ? noOfThreads : 25))
+                {
+                    foreach (string account in listAccount)
+                    {
+                        try
+                        {
+                            lock (lockrThreadController)
+                            {
+                                if (countThreadController >= listAccount.Count)
+                                {
+                                    Monitor.Wait(lockrThreadController);
+                                }
+                                string username = account.Remove(account.IndexOf(':'));
+                                FacebookUser fbUser = null;
+                                FBGlobals.loadedAccountsDictionary.TryGetValue(username, out fbUser);
+                                if (fbUser != null && !isStop() && (string.IsNullOrEmpty(accountName) || accountName == username))
+                                {
+                                    Thread workerThread = new Thread(() =>
+                                    {
+                                        try
+                                        {
+                                            StartMultiThreads(fbUser, lstThreads, action);
+                                        }
+                                        finally
+                                        {
+                                            lock (lockrThreadController)
+                                            {
+                                                countThreadController--;
+                                                Monitor.Pulse(lockrThreadController);
+                                            }
+                                        }
+                                    }) { Name = "workerThread_Groups_" + username, IsBackground = true };
+                                    workerThread.Start();
+                                    countThreadController++;
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+        }
+
+        private void StartMultiThreads(FacebookUser fbUser, List<Thread> lstThreads, Action<FacebookUser> action)
+        {
+            try
+            {
+                lock (lstThreads)
+                {
+                    lstThreads.Add(Thread.CurrentThread);
+                }
+                if (!fbUser.isloggedin)
+                {
+                    fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
+                    new AccountManager().LoginUsingJalnotecHttp(ref fbUser);
+                }
+                if (fbUser.isloggedin)
+                {
+                    action(fbUser);
+                }
+                else
+                {
+                    JalnotecLogHelper.log.Info("Couldn't Login With Username : " + fbUser.username);
+                    JalnotecLogHelper.log.Debug("Couldn't Login With Username : " + fbUser.username);
+                }
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+        }
+
+        /// <summary>The group's id, the path part after "groups/" in its URL.</summary>
+        private static string GetGroupId(string groupUrl)
+        {
+            return Regex.Match(groupUrl, "groups/([^/?#]+)").Groups[1].Value;
+        }
+
+        private static int RandomNext(int minValue, int maxValue)
+        {
+            lock (random)
+            {
+                return random.Next(minValue, maxValue);
+            }
+        }
+
+        private static void Delay(int minDelay, int maxDelay)
+        {
+            Thread.Sleep(RandomNext(minDelay, maxDelay + 1) * 1000);
         }
         #endregion
     }
