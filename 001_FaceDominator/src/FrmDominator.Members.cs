@@ -52,6 +52,12 @@ namespace FaceDominator
         {
             try
             {
+                // LoadAccounts fills the account pickers through Invoke, which needs their window
+                // handles even while their tabs have not been shown yet.
+                foreach (Control picker in new Control[] { cmbScraper__fanscraper_Accounts, cmbScraper__CustomAudiencesScraper_Accounts, cmbGroups_GroupCampaignManager_Accounts, cmbScraper__GroupMemberScraper_Accounts })
+                {
+                    GC.KeepAlive(picker.Handle);
+                }
                 DataTable dtSetting = Database.Select("SELECT FilePath FROM tb_Setting WHERE Module = @p0 AND FileType = @p1",
                     "Accounts_ManageAccounts", "Accounts_ManageAccounts_LoadAccounts");
                 if (dtSetting.Rows.Count > 0 && File.Exists(dtSetting.Rows[0]["FilePath"].ToString()))

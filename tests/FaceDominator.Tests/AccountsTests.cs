@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BaseLib;
 using Xunit;
@@ -23,17 +24,21 @@ namespace FaceDominator.Tests
             });
             FrmDominator form = Ui.NewForm();
 
-            // The program runs the loader on a worker thread, handing it the path.
-            Ui.Call(form, "DefaultLoadAccounts", file);
+            System.Threading.Tasks.Task answered = Ui.AnswerDialog("Open", file);
+            Ui.Click(form, "btnAccounts_ManageAccounts_LoadAccounts_Click");
+            Assert.True(answered.Wait(10000));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Ui.Run(() => Ui.Field<Label>(form, "lblaccounts_ManageAccounts_LoadsAccountsCount").Text) == "4", 10000));
 
             DataGridView grid = Ui.Field<DataGridView>(form, "grvAccounts_ManageAccounts_ManageAccountsDetails");
             Assert.Equal(4, Ui.Run(() => grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0)));
-            Assert.Equal("4", Ui.Run(() => Ui.Field<Label>(form, "lblaccounts_ManageAccounts_LoadsAccountsCount").Text));
             Assert.Equal(file, Ui.Run(() => Ui.Field<Label>(form, "lblAccounts_ManageAccounts_LoadsAccountsPath").Text));
             Assert.Equal(new[] { "alice:pw1::::", "bob:pw2:127.0.0.1:3128::", "carol:pw3:127.0.0.1:3128:pu:pp", "dave:pw4::::" }, FBGlobals.listAccounts);
             Assert.Equal("pu", FBGlobals.loadedAccountsDictionary["carol"].proxyusername);
             Assert.False(FBGlobals.loadedAccountsDictionary.ContainsKey("erin"));
-            Assert.Equal(4, Ui.Run(() => Ui.Field<ComboBox>(form, "cmbScraper__CustomAudiencesScraper_Accounts").Items.Count));
+            foreach (string picker in new[] { "cmbScraper__CustomAudiencesScraper_Accounts", "cmbScraper__GroupMemberScraper_Accounts", "cmbScraper__fanscraper_Accounts", "cmbGroups_GroupCampaignManager_Accounts" })
+            {
+                Assert.Equal(new object[] { "alice", "bob", "carol", "dave" }, Ui.Run(() => Ui.Field<ComboBox>(form, picker).Items.Cast<object>().ToArray()));
+            }
             Ui.Run(() => form.Close());
             File.Delete(file);
         }

@@ -72,11 +72,9 @@ namespace FaceDominator.Tests
             CustomAudiencesScraper.ExportFilePathCustomAudiencesScraper = string.Empty;
 
             // Without an export path Start shows its message and starts nothing.
-            Task start = Task.Run(() => Ui.Click(form, "btnScrapers_CustomAudienceScraper_Start_Click"));
-            Form message = null;
-            Assert.True(SpinWait.SpinUntil(() => (message = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal))) != null, 10000));
-            Ui.Run(() => message.Close());
-            Assert.True(SpinWait.SpinUntil(() => start.IsCompleted, 10000));
+            Task answered = Ui.AnswerDialog("OK");
+            Ui.Click(form, "btnScrapers_CustomAudienceScraper_Start_Click");
+            Assert.True(answered.Wait(10000));
             Assert.Equal(0, scraper.NoOfThreadsCustomAudiencesscraper);
 
             // With one, the run starts; its worker, held in a request by the busy site, ends on Stop.

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BaseLib;
 using FaceDominator.Domain;
@@ -133,28 +134,14 @@ namespace FaceDominator.Tests
             DataGridView grid = Ui.Field<DataGridView>(form, "grvMessages_MessageReply_MessageDetails");
             Assert.Equal(2, Rows(grid));
 
-            int tries = 0;
-            Action answerYes = null;
-            answerYes = () =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmDominator == false && f.Modal);
-                if (box != null)
-                {
-                    box.DialogResult = DialogResult.Yes;
-                }
-                else if (tries++ < 200)
-                {
-                    Thread.Sleep(10);
-                    form.BeginInvoke(answerYes);
-                }
-            };
+            Task answered = Ui.AnswerDialog("Yes");
             Ui.Run(() =>
             {
                 grid.ClearSelection();
                 grid.Rows[1].Selected = true;
-                form.BeginInvoke(answerYes);
                 Ui.Call(form, "grvMessages_MessageReply_MessageDetails_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
             });
+            Assert.True(answered.Wait(10000));
 
             DataTable stored = Database.Select("SELECT UserName FROM tb_Message");
             Assert.Single(stored.Rows);

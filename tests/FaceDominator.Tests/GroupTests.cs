@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BaseLib;
 using FaceDominator.Domain;
@@ -98,31 +99,9 @@ namespace FaceDominator.Tests
         {
             FrmDominator form = NewForm();
             string file = TempFile(Url + "200001/", "http://example.test/pages/1", Url + "200002/");
-            int tries = 0;
-            Action answer = null;
-            answer = () =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmDominator));
-                if (dialog == null)
-                {
-                    if (tries++ < 200)
-                    {
-                        Thread.Sleep(10);
-                        form.BeginInvoke(answer);
-                    }
-                    return;
-                }
-                List<Control> controls = new List<Control> { dialog };
-                for (int i = 0; i < controls.Count; i++)
-                {
-                    controls.AddRange(controls[i].Controls.Cast<Control>());
-                }
-                controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                controls.OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
-            };
-            Ui.Run(() => form.BeginInvoke(answer));
-
+            Task answered = Ui.AnswerDialog("Open", file);
             Ui.Click(form, "btnGroups_GroupInviter_LoadGroupURLs_Click");
+            Assert.True(answered.Wait(10000));
 
             Assert.Equal(new[] { Url + "200001/", Url + "200002/" }, Ui.Field<GroupManager>(form, "objGroupManager").LstGroupUrlsGroupInviter);
             Assert.Equal("2", Ui.Run(() => Ui.Field<Label>(form, "lblGroups_GroupInviter_GroupURLsCount").Text));

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace FaceDominator.Tests
@@ -64,6 +67,34 @@ namespace FaceDominator.Tests
         public static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+    
+
+        /// <summary>
+        /// Answers the next dialog the program opens (a file or folder dialog, or a message box)
+        /// from a background task: types the file name, when one is given, and presses the button
+        /// whose text holds the given word. The task ends once the dialog is answered.
+        /// </summary>
+        public static Task AnswerDialog(string button, string fileName = null)
+        {
+            return Task.Run(() =>
+            {
+                Form dialog = null;
+                SpinWait.SpinUntil(() => (dialog = Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmDominator)))) != null, 10000);
+                dialog.Invoke(new Action(() =>
+                {
+                    List<Control> controls = new List<Control> { dialog };
+                    for (int i = 0; i < controls.Count; i++)
+                    {
+                        controls.AddRange(controls[i].Controls.Cast<Control>());
+                    }
+                    if (fileName != null)
+                    {
+                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                    }
+                    controls.OfType<Button>().First(b => b.Text.Contains(button)).PerformClick();
+                }));
+            });
         }
     }
 }
