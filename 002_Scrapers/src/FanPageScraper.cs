@@ -13,9 +13,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Accounts;
 using FaceDominator;
+using Pages;
 
 namespace Scrapers
 {
@@ -204,6 +207,7 @@ namespace Scrapers
         {
             try
             {
+                FindCategoryUsingKeywords(ref fbUser);
             }
             catch (Exception ex)
             {
@@ -232,6 +236,12 @@ namespace Scrapers
         
         #region For Searchinng using any Keyword
 
+        /// <summary>
+        /// Searches the site's fan pages for each keyword in LstEventURLsFanPageScraper and exports
+        /// each page found with its category to PageManager.ScrapersExprotFilePath, and each page
+        /// URL once to PageManager.ScrapersFansScraperExprotFilePath; then hands the rows to the
+        /// listeners as a DataSet.
+        /// </summary>
         public void FindCategoryUsingKeywords(ref FacebookUser fbUser)
         {
             try
@@ -248,6 +258,42 @@ namespace Scrapers
                 string pageSource = httpHelper.getHtmlfromUrl(new Uri("http://www.facebook.com/home.php"));
                 string fb_dtsg = string.Empty;
                 List<string> LstGroupCategory = new List<string>();
+
+                DataSet ds = new DataSet();
+                DataTable dt = ds.Tables.Add("FanPages");
+                dt.Columns.Add("Keyword");
+                dt.Columns.Add("FanPageName");
+                dt.Columns.Add("Category");
+                dt.Columns.Add("FanPageUrl");
+                foreach (string keyword in LstEventURLsFanPageScraper)
+                {
+                    try
+                    {
+                        string searchSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbfacebookSearchPhpQUrl + Uri.EscapeDataString(keyword) + "&type=pages"));
+                        foreach (string result in Regex.Split(searchSource, "<div class=\"pageResult\">").Skip(1))
+                        {
+                            string fanPageUrl = FBGlobals.Instance.fbhomeurl + Utils.getBetween(result, "<a href=\"/", "\"");
+                            mylikename = WebUtility.HtmlDecode(Utils.getBetween(result, "\">", "</a>")).Replace(",", string.Empty);
+                            category = WebUtility.HtmlDecode(Utils.getBetween(result, "<div class=\"pageCategory\">", "</div>")).Replace(",", string.Empty);
+                            JalnotecFileHelper.ExportDataCSVFile("Keyword,FanPageName,Category,FanPageUrl", keyword + "," + mylikename + "," + category + "," + fanPageUrl, PageManager.ScrapersExprotFilePath);
+                            if (!lstLikesURL.Contains(fanPageUrl))
+                            {
+                                lstLikesURL.Add(fanPageUrl);
+                                JalnotecFileHelper.ExportDataCSVFile("FanPageUrl", fanPageUrl, PageManager.ScrapersFansScraperExprotFilePath);
+                            }
+                            dt.Rows.Add(keyword, mylikename, category, fanPageUrl);
+                            JalnotecLogHelper.log.Info("Fan Page : " + mylikename + " Category : " + category + " Keyword : " + keyword);
+                            JalnotecLogHelper.log.Debug("Fan Page : " + mylikename + " Category : " + category + " Keyword : " + keyword);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                    }
+                }
+                RaiseEvent(ds, fbUser.username);
+                JalnotecLogHelper.log.Info("Process Completed With : " + fbUser.username);
+                JalnotecLogHelper.log.Debug("Process Completed With : " + fbUser.username);
             }
             catch (Exception ex)
             {

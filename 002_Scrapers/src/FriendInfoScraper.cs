@@ -44,47 +44,88 @@ namespace Scrapers
             return Utils.getBetween(strSource, strStart, strEnd);
         }
 
-        private int ExtractFriendCount(ref FacebookUser fbUser, string userId)
-        {
-            return 0;
-        }
-
+        /// <summary>The number of friends the user's friends tab shows.</summary>
         private int ExtractFriendCount(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId)
         {
-            return 0;
+            int friendCount = 0;
+            try
+            {
+                string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl + userId + "/friends"));
+                friendCount = Convert.ToInt32(getBetween(pageSource, "Friends<span class=\"_gs6\">", "</span>").Replace(",", string.Empty));
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+            return friendCount;
         }
 
-        private List<string> ExtractFriendIdsFb(ref FacebookUser fbUser, ref string userId, int friendCount)
-        {
-            return new List<string>();
-        }
-
+        /// <summary>The user's friend ids, read page by page from the all-friends list until friendCount are found or a page is empty.</summary>
         private List<string> ExtractFriendIdsFb(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, ref string userId, int friendCount)
         {
-            return new List<string>();
+            List<string> friendIds = new List<string>();
+            try
+            {
+                while (friendIds.Count < friendCount)
+                {
+                    string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbAllFriendsUrl + "?uid=" + userId + "&start=" + friendIds.Count + "&__a=1"));
+                    List<string> pageIds = Regex.Matches(pageSource, "user.php\\?id=([0-9]+)").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                    if (pageIds.Count == 0)
+                    {
+                        break;
+                    }
+                    friendIds.AddRange(pageIds);
+                }
+                JalnotecLogHelper.log.Info("Friends Found : " + friendIds.Count + " of " + userId);
+                JalnotecLogHelper.log.Debug("Friends Found : " + friendIds.Count + " of " + userId);
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+            return friendIds;
         }
 
+        /// <summary>The friend ids of the given profile id.</summary>
         private List<string> GetFirendId(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId, string profile)
         {
-            return new List<string>();
+            int friendCount = ExtractFriendCount(ref fbUser, ref httpHelper, profile);
+            return ExtractFriendIdsFb(ref fbUser, ref httpHelper, ref profile, friendCount);
         }
 
+        /// <summary>Every friend id on the profile's friends tab.</summary>
         private List<string> FriendsTotalId(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId, string profileId)
         {
-            return new List<string>();
+            List<string> friendIds = new List<string>();
+            try
+            {
+                string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl + profileId + "/friends"));
+                friendIds = Regex.Matches(pageSource, "user.php\\?id=([0-9]+)").Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
+            }
+            catch (Exception ex)
+            {
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+            }
+            return friendIds;
         }
 
         private List<string> GetAllFriends(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, string userId)
         {
-            return new List<string>();
+            return FriendsTotalId(ref fbUser, ref httpHelper, userId, userId);
         }
 
+        /// <summary>
+        /// Exports the information of the friends of the profile (a URL ending in its id) who are
+        /// neither the user nor among the user's own friends.
+        /// </summary>
         private void ExtractFriendOfFriendsInformation(ref FacebookUser fbUser, ref JalnotecHttpHelper httpHelper, List<string> friends, string profileUrl, string userId)
         {
-        }
-
-        private void OwnExtractFriendsInformationFacebooker(ref FacebookUser fbUser, List<string> friendIds)
-        {
+            string profileId = profileUrl.TrimEnd('/').Split('/', '=').Last();
+            List<string> friendsOfFriend = GetFirendId(ref fbUser, ref httpHelper, userId, profileId);
+            friendsOfFriend = friendsOfFriend.Where(id => id != userId && !friends.Contains(id)).Distinct().ToList();
+            JalnotecLogHelper.log.Info("Friends Of Friend Found : " + friendsOfFriend.Count + " of " + profileUrl);
+            JalnotecLogHelper.log.Debug("Friends Of Friend Found : " + friendsOfFriend.Count + " of " + profileUrl);
+            OwnExtractFriendsInformationFacebooker(ref fbUser, friendsOfFriend);
         }
 
         public void ExtractFriendsInformationFacebooker(ref FacebookUser fbUser)
@@ -703,8 +744,8 @@ namespace Scrapers
                             string strData = id + "," + name + "," + firstName + "," + lastName + "," + url_1 + "," + gender_1 + "," + locale;
                             string strData1 = "ProfileLink,Id,Name, FirstName,LastName,Birthday,Link,Gender,Locale,HomeTown,CurrentLocation,Employer,University,Secondary School,HighSchool ,Email,Telephone,UserAccount";
                             string strData2 = profileLinkId + "," + id + "," + name + "," + firstName + "," + lastName + "," + birthday + "," + url_1 + "," + gender_1 + "," + locale + "," + hometown + "," + cerrent + ", " + abemail + ","
-                                 + university + "," + highschool + "," + bemail + ","
-                                 + bphone + ",,"
+                                 + university + "," + highschool + ",," + bemail + ","
+                                 + bphone + ","
                                  + fbUser.username;
 
 
@@ -743,14 +784,21 @@ namespace Scrapers
                 uID = JalnotecHttpHelper.ParseJson(strHTMSource1, "user");
             }
 
-            int intExtractFriendCount = ExtractFriendCount(ref fbUser, uID);
+            int intExtractFriendCount = ExtractFriendCount(ref fbUser, ref httpHelper, uID);
 
             listFriendId.Clear();
-            listFriendId = ExtractFriendIdsFb(ref fbUser, ref uID, intExtractFriendCount);
+            listFriendId = ExtractFriendIdsFb(ref fbUser, ref httpHelper, ref uID, intExtractFriendCount);
             listFriendId = listFriendId.Distinct().ToList();
 
+            OwnExtractFriendsInformationFacebooker(ref fbUser, listFriendId);
+        }
 
-            foreach (string keyfrndid in listFriendId)
+        /// <summary>Exports the information each friend's profile shows, one row a friend id.</summary>
+        private void OwnExtractFriendsInformationFacebooker(ref FacebookUser fbUser, List<string> friendIds)
+        {
+            JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
+
+            foreach (string keyfrndid in friendIds)
             {
                 try
                 {

@@ -5,7 +5,7 @@ namespace SiteStub
 {
     public partial class Site
     {
-        /// <summary>A group's page: its name as the page title and, in the header, its id and member count.</summary>
+        /// <summary>A group's page: its name as the page title and, in the header, its id and member count, then its privacy.</summary>
         [Page("/groups/(?<id>[0-9]+)/?")]
         private string GroupPage(Request request)
         {
@@ -19,7 +19,8 @@ namespace SiteStub
             string posts = "<div id=\"posts\">" + string.Concat(group.posts.Select(p => "<div class=\"post\" data-author=\"" + p.author + "\">" + H(p.text)
                 + (string.IsNullOrEmpty(p.picture) ? string.Empty : "<img alt=\"" + H(p.picture) + "\" />")
                 + (string.IsNullOrEmpty(p.video) ? string.Empty : "<a class=\"video\">" + H(p.video) + "</a>") + "</div>")) + "</div>";
-            return Layout(request, group.name, header + posts);
+            string privacy = "<span class=\"fsm fcg\">" + group.privacy + " Group</span>";
+            return Layout(request, group.name, header + privacy + posts);
         }
     }
 }
