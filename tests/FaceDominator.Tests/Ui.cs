@@ -8,47 +8,50 @@ using System.Windows.Forms;
 
 namespace FaceDominator.Tests
 {
-    /// <summary>One UI thread for the whole run, as the program has; forms are made and driven on it.</summary>
+    /// <summary>
+    /// Runs each main form in its own message loop on an STA thread, as the program does (under Mono
+    /// a form made inside another loop's Invoke never gets its own Invoke calls), and drives it there.
+    /// </summary>
     public static class Ui
     {
-        private static readonly Form host;
+        private static readonly Form host = Start(() => new Form { ShowInTaskbar = false });
+        private static Form current = host;
 
-        static Ui()
+        private static T Start<T>(Func<T> create) where T : Form
         {
-            ManualResetEvent ready = new ManualResetEvent(false);
-            Form created = null;
+            ManualResetEvent shown = new ManualResetEvent(false);
+            T form = null;
             Thread thread = new Thread(() =>
             {
-                created = new Form { ShowInTaskbar = false };
-                created.Load += (s, e) => ready.Set();
-                Application.Run(created);
+                form = create();
+                form.Shown += (s, e) => shown.Set();
+                Application.Run(form);
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.WaitOne();
-            host = created;
+            shown.WaitOne();
+            return form;
         }
 
+        /// <summary>Runs the action on the thread of the form last started (the host once it is closed).</summary>
         public static T Run<T>(Func<T> action)
         {
-            return (T)host.Invoke(action);
+            return (T)current.Invoke(action);
         }
 
         public static void Run(Action action)
         {
-            host.Invoke(action);
+            current.Invoke(action);
         }
 
         /// <summary>A shown main form, as the program starts it.</summary>
         public static FrmDominator NewForm()
         {
-            return Run(() =>
-            {
-                FrmDominator form = new FrmDominator();
-                form.Show();
-                return form;
-            });
+            FrmDominator form = Start(() => new FrmDominator());
+            form.FormClosed += (s, e) => current = host;
+            current = form;
+            return form;
         }
 
         /// <summary>Calls one of the form's private members by name, on the calling thread.</summary>
@@ -80,7 +83,11 @@ namespace FaceDominator.Tests
             return Task.Run(() =>
             {
                 Form dialog = null;
-                SpinWait.SpinUntil(() => (dialog = Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmDominator)))) != null, 10000);
+                for (int tries = 0; tries < 500 && dialog == null; tries++)
+                {
+                    Thread.Sleep(20);
+                    dialog = Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmDominator)));
+                }
                 dialog.Invoke(new Action(() =>
                 {
                     List<Control> controls = new List<Control> { dialog };
