@@ -22,7 +22,7 @@ namespace FaceDominator.Tests
                 "erin:pw5",
                 "frank:pw6"
             });
-            FrmDominator form = Ui.NewForm();
+            FrmDominator form = TestSite.NewForm();
 
             System.Threading.Tasks.Task answered = Ui.AnswerDialog("Open", file);
             Ui.Click(form, "btnAccounts_ManageAccounts_LoadAccounts_Click");

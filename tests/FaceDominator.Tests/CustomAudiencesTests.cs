@@ -59,8 +59,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void StartWantsAnExportPathAndStopEndsTheRun()
         {
-            TestSite.LoadAccounts("alice@site.test:alicepw");
-            FrmDominator form = Ui.NewForm();
+            FrmDominator form = TestSite.NewForm("alice@site.test:alicepw");
             CustomAudiencesScraper scraper = Ui.Field<CustomAudiencesScraper>(form, "objCustomAudiencesScraper");
             scraper.KeyWordLstCustomAudiencesscraper = new List<string> { "a" };
             Ui.Run(() =>

@@ -53,6 +53,8 @@ namespace FaceDominator.Tests
             Assert.Equal("2", Ui.Run(() => count.Text));
             Assert.Equal(new[] { "ben:pw2::::", "cal:pw3::::" }, FBGlobals.listAccounts);
             Ui.Run(() => restarted.Close());
+            File.Delete(first);
+            File.Delete(second);
         }
 
         [Fact]

@@ -17,14 +17,6 @@ namespace FaceDominator.Tests
     {
         private static readonly string Url = FBGlobals.Instance.fbhomeurl + "groups/";
 
-        /// <summary>A form with these accounts loaded; the saved accounts file is forgotten first, so the form's own reload can't replace them.</summary>
-        private static FrmDominator NewForm(params string[] accounts)
-        {
-            Database.Execute("DELETE FROM tb_Setting WHERE Module = @p0", "Accounts_ManageAccounts");
-            TestSite.LoadAccounts(accounts);
-            return Ui.NewForm();
-        }
-
         /// <summary>Sets the named text boxes, check boxes and combo boxes of the form, as a user would.</summary>
         private static void Set(FrmDominator form, params string[] namesAndValues)
         {
@@ -75,7 +67,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void GroupInviterInvitesUpToTheSetNumberOfFriendsToEachGroupAndReportsThem()
         {
-            FrmDominator form = NewForm("bob@site.test:bobpw");
+            FrmDominator form = TestSite.NewForm("bob@site.test:bobpw");
             GroupManager manager = Ui.Field<GroupManager>(form, "objGroupManager");
             manager.LstGroupUrlsGroupInviter = new List<string> { Url + "200002/", Url + "200001/" };
             GroupManager.GroupReportExprotFilePath = Path.GetTempFileName();
@@ -84,7 +76,7 @@ namespace FaceDominator.Tests
                 "txtGroupManager_GroupInviter_DelayMin", "0", "txtGroupManager_GroupInviter_DelayMax", "0");
 
             Ui.Click(form, "btnGroups_GroupInviter_Start_Click");
-            WaitFor(() => Site(d => d.GroupById("200001").invited.Count) > 0);
+            WaitFor(() => File.Exists(GroupManager.GroupReportExprotFilePath) && File.ReadAllLines(GroupManager.GroupReportExprotFilePath).Length == 4);
 
             // Bob's friends are 100001, 100003 and 100005; the first two are already in group 200001.
             Assert.Equal(new[] { "100001", "100003" }, Site(d => d.GroupById("200002").invited.ToArray()));
@@ -97,7 +89,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void AnInvalidGroupUrlIsDroppedWhenGroupInviterUrlsAreLoaded()
         {
-            FrmDominator form = NewForm();
+            FrmDominator form = TestSite.NewForm();
             string file = TempFile(Url + "200001/", "http://example.test/pages/1", Url + "200002/");
             Task answered = Ui.AnswerDialog("Open", file);
             Ui.Click(form, "btnGroups_GroupInviter_LoadGroupURLs_Click");
@@ -111,7 +103,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void GroupRequestManagerSendsAJoinRequestToEachGroupAndWritesItsReport()
         {
-            FrmDominator form = NewForm("dave@site.test:davepw");
+            FrmDominator form = TestSite.NewForm("dave@site.test:davepw");
             Ui.Field<GroupManager>(form, "objGroupManager").LstGroupUrlsGroupRequestManager = new List<string> { Url + "200001/", Url + "200002/", Url + "200003/" };
             GroupManager.ExportLocationGroupRequest = Path.GetTempFileName();
             File.Delete(GroupManager.ExportLocationGroupRequest);
@@ -132,7 +124,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void GroupFansScraperExportsTheMembersOfEachGroupOnce()
         {
-            FrmDominator form = NewForm("alice@site.test:alicepw", "bob@site.test:bobpw");
+            FrmDominator form = TestSite.NewForm("alice@site.test:alicepw", "bob@site.test:bobpw");
             Ui.Field<GroupManager>(form, "objGroupManager").LstGroup_GroupFansScraperUrls = new List<string> { Url + "200001/", Url + "200003/" };
             GroupManager.ExportFilePathGroupFansScraper = Path.GetTempFileName();
             File.Delete(GroupManager.ExportFilePathGroupFansScraper);
@@ -160,7 +152,7 @@ namespace FaceDominator.Tests
             Database.Execute("INSERT INTO tb_GroupCampaign (GroupCampaignName, Module, Account, PicFilePath, VideoFilePath, MessageFilePath, Accomplish, MessageMode, MessageType, TextMessage) "
                 + "VALUES (@p0, 'Group Posting', 'bob@site.test', @p1, @p2, @p3, '0', @p4, @p5, @p6)",
                 name, pictures, TempFile("http://videos.test/v1"), TempFile(message), mode, type, message);
-            FrmDominator form = NewForm("bob@site.test:bobpw");
+            FrmDominator form = TestSite.NewForm("bob@site.test:bobpw");
             Set(form, "CmbGroup_ViewScheduleTask_StartProcessUsing", "Start Campaign", "txtGroup_GroupManager_DelayMin", "0", "txtGroup_GroupManager_DelayMax", "0",
                 "txtGroupManager_GroupCompaign_NoOfGroupsInBatch", "1", "txtGroupManager_GroupCompaign_IntervalMinute", "0");
             Ui.Run(() => Ui.Field<DataGridView>(form, "grvGroup_ViewSchedulerTask_CampaignScheduler").Rows[0].Selected = true);

@@ -21,7 +21,7 @@ namespace FaceDominator.Tests
             File.WriteAllLines(keywords, new[] { "shoes", "hats", "shoes" });
             File.WriteAllLines(photos, new[] { "http://127.0.0.1/photo.php?fbid=400001" });
             string folder = Path.GetDirectoryName(keywords);
-            FrmDominator form = Ui.NewForm();
+            FrmDominator form = TestSite.NewForm();
 
             Task answered = Ui.AnswerDialog("Open", keywords);
             Ui.Click(form, "btnSearchUserSearch_LoadSearchKeywords_Click");

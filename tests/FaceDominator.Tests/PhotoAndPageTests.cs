@@ -13,14 +13,6 @@ namespace FaceDominator.Tests
 {
     public class PhotoAndPageTests
     {
-        /// <summary>A form with these accounts loaded; the saved accounts file is forgotten first, so the form's own reload can't replace them.</summary>
-        private static FrmDominator NewForm(params string[] accounts)
-        {
-            Database.Execute("DELETE FROM tb_Setting WHERE Module = @p0", "Accounts_ManageAccounts");
-            TestSite.LoadAccounts(accounts);
-            return Ui.NewForm();
-        }
-
         private static void SetTexts(FrmDominator form, params string[] namesAndTexts)
         {
             Ui.Run(() =>
@@ -43,7 +35,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void TagPhotoStartTagsUpToTheSetNumberOfTheAccountsFriends()
         {
-            FrmDominator form = NewForm("alice@site.test:alicepw");
+            FrmDominator form = TestSite.NewForm("alice@site.test:alicepw");
             PhotoManager manager = Ui.Field<PhotoManager>(form, "objPhotoManager");
             manager.LstPhotoTaggingURLsPhotoTagging = new List<string> { FBGlobals.Instance.fbhomeurl + "photo.php?fbid=400001" };
             SetTexts(form, "txtPhotos_TagPhoto_TagNoOfFriends", "2", "txtPhoto_TagPhoto_DelayMin", "0", "txtPhoto_TagPhoto_DelayMax", "0");
@@ -61,7 +53,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void FanPageInviterStartInvitesTheAccountsFriendsWhoAreNotFans()
         {
-            FrmDominator form = NewForm("alice@site.test:alicepw");
+            FrmDominator form = TestSite.NewForm("alice@site.test:alicepw");
             PageManager manager = Ui.Field<PageManager>(form, "objPageManager");
             manager.lstFanPageUrlCollectionFanPageInviter = new List<string> { FBGlobals.Instance.fbhomeurl + "pages/Green-Garden-Shop/300001" };
             SetTexts(form, "txtPages_FanPageInviter_NoOfFriendsToInvite", "3", "txtPage_FanPageInviter_DelayMin", "0", "txtPage_FanPageInviter_DelayMax", "0");
@@ -80,7 +72,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void StartWithNoAccountsLoadedSwitchesToManageAccounts()
         {
-            FrmDominator form = NewForm();
+            FrmDominator form = TestSite.NewForm();
             foreach (string handler in new[] { "btnPhotos_TagPhoto_Start_Click", "btnPages_FanPageInviter_Start_Click" })
             {
                 Ui.Run(() =>

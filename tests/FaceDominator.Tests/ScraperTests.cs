@@ -34,8 +34,7 @@ namespace FaceDominator.Tests
         /// <summary>A form with alice's account chosen on the Group Member tab and the given mode.</summary>
         private static FrmDominator GroupMemberForm(int mode, out FriendInfoScraper scraper)
         {
-            TestSite.LoadAccounts("alice@site.test:alicepw");
-            FrmDominator form = Ui.NewForm();
+            FrmDominator form = TestSite.NewForm("alice@site.test:alicepw");
             Ui.Run(() =>
             {
                 Ui.Field<ComboBox>(form, "cmbScraper__GroupMemberScraper_Accounts").Items.Add("alice@site.test");
@@ -127,8 +126,7 @@ namespace FaceDominator.Tests
         [Fact]
         public void FanPageScraperExportsThePagesFoundForEachKeywordAndHandsThemOn()
         {
-            TestSite.LoadAccounts("alice@site.test:alicepw");
-            FrmDominator form = Ui.NewForm();
+            FrmDominator form = TestSite.NewForm("alice@site.test:alicepw");
             FanPageScraper scraper = Ui.Field<FanPageScraper>(form, "objFanPageScraper");
             scraper.LstEventURLsFanPageScraper = new List<string> { "garden", "tips" };
             PageManager.ScrapersExprotFilePath = NewFile();

@@ -17,6 +17,17 @@ namespace FaceDominator.Tests
             Site.Start(new Uri(ConfigurationManager.AppSettings["SiteBaseUrl"]).Port);
         }
 
+        /// <summary>
+        /// A main form with these "user:pass" accounts loaded; the saved accounts file is forgotten
+        /// first, so the form's own reload at start can't replace them.
+        /// </summary>
+        public static FrmDominator NewForm(params string[] accounts)
+        {
+            FaceDominator.Domain.Database.Execute("DELETE FROM tb_Setting WHERE Module = @p0", "Accounts_ManageAccounts");
+            LoadAccounts(accounts);
+            return Ui.NewForm();
+        }
+
         /// <summary>Loads these "user:pass" accounts as the program's loaders do, replacing any loaded before.</summary>
         public static void LoadAccounts(params string[] accounts)
         {

@@ -18,7 +18,7 @@ namespace BaseLib
             get { return instance ?? (instance = new FBGlobals(ConfigurationManager.AppSettings["SiteBaseUrl"])); }
         }
 
-        /// <summary>The site's base URL with a trailing slash, e.g. http://127.0.0.1:8080/.</summary>
+        /// <summary>The site's base URL, from the setting, with a trailing slash.</summary>
         public readonly string fbhomeurl;
         public readonly string fbLoginUrl;
         public readonly string fbgraphUrl;
@@ -32,7 +32,7 @@ namespace BaseLib
 
         public FBGlobals(string baseUrl)
         {
-            fbhomeurl = (string.IsNullOrEmpty(baseUrl) ? "http://127.0.0.1:8080" : baseUrl).TrimEnd('/') + "/";
+            fbhomeurl = baseUrl.TrimEnd('/') + "/";
             fbLoginUrl = fbhomeurl + "login.php";
             fbgraphUrl = fbhomeurl + "graph/";
             fbProfileUrl = fbhomeurl + "profile.php?id=";

@@ -1,8 +1,7 @@
 /*
- * The Groups tab's workers. Each Start splits the loaded accounts into groups of the set thread
- * count and runs one worker thread per account, at most a group's size at once (counted under a
- * lock with Monitor.Wait/Pulse). A worker logs its account in through AccountManager when it is
- * not logged in, then works through the group URLs, waiting a random min..max number of seconds
+ * The Groups tab's workers. Each Start runs a worker for each loaded account through
+ * AccountWorkers, on the set number of threads. A worker works through the group URLs with its
+ * logged-in account, waiting a random min..max number of seconds
  * between actions and ending once its stop flag is set.
  */
 using System;
@@ -19,8 +18,6 @@ namespace Groups
 {
     public class GroupManager
     {
-        private static readonly Random random = new Random();
-
         #region Group Inviter
         public List<string> LstGroupUrlsGroupInviter = new List<string>();
         public bool isStopGroupInviter = false;
@@ -33,7 +30,7 @@ namespace Groups
 
         public void StartGroupInviter()
         {
-            StartThreads(NoOfThreadsGroupInviter, string.Empty, lstThreadsGroupInviter, () => isStopGroupInviter, StartActionGroupInviter);
+            AccountWorkers.Start(NoOfThreadsGroupInviter, string.Empty, lstThreadsGroupInviter, () => isStopGroupInviter, StartActionGroupInviter);
         }
 
         /// <summary>Invites the account's friends to each group until AddNoOfFriendsGroupInviter are invited, and reports each invite.</summary>
@@ -66,7 +63,7 @@ namespace Groups
                         {
                             countInvited++;
                             JalnotecFileHelper.ExportDataCSVFile("UserName,GroupUrl,FriendId", fbUser.username + "," + groupUrl + "," + friendId, GroupReportExprotFilePath);
-                            Delay(minDelayGroupInviter, maxDelayGroupInviter);
+                            AccountWorkers.Delay(minDelayGroupInviter, maxDelayGroupInviter);
                         }
                     }
                 }
@@ -95,7 +92,7 @@ namespace Groups
         {
             if (GroupRequestSendUsingGroupUrlFile)
             {
-                StartThreads(NoOfThreadsGroupRequestManager, string.Empty, lstThreadsGroupGroupRequstManager, () => isStopGroupGroupRequstManager, StartActionGroupRequestManager);
+                AccountWorkers.Start(NoOfThreadsGroupRequestManager, string.Empty, lstThreadsGroupGroupRequstManager, () => isStopGroupGroupRequstManager, StartActionGroupRequestManager);
             }
         }
 
@@ -126,7 +123,7 @@ namespace Groups
                         JalnotecLogHelper.log.Debug("Waiting " + CheckGroupRequestManager_InterbalInMinuts + " Minutes For Next Batch With : " + fbUser.username);
                         Thread.Sleep(CheckGroupRequestManager_InterbalInMinuts * 60 * 1000);
                     }
-                    Delay(minDelayGroupRequestManager, maxDelayGroupRequestManager);
+                    AccountWorkers.Delay(minDelayGroupRequestManager, maxDelayGroupRequestManager);
                 }
                 catch (Exception ex)
                 {
@@ -154,7 +151,7 @@ namespace Groups
             if (strGroup_GroupFansScraperProcessUsing == "Scrape Members Using Group Urls")
             {
                 queueGroupFansScraperUrls = new Queue<string>(LstGroup_GroupFansScraperUrls);
-                StartThreads(NoOfThreadsGroupFansScraper, string.Empty, lstThreadsGroupFansScraper, () => isStopGroupFansScraper, StartActionGroupFansScraper);
+                AccountWorkers.Start(NoOfThreadsGroupFansScraper, string.Empty, lstThreadsGroupFansScraper, () => isStopGroupFansScraper, StartActionGroupFansScraper);
             }
         }
 
@@ -182,7 +179,7 @@ namespace Groups
                     }
                     JalnotecLogHelper.log.Info("Scraped Members : " + members.Count + " From Group : " + groupUrl + " With : " + fbUser.username);
                     JalnotecLogHelper.log.Debug("Scraped Members : " + members.Count + " From Group : " + groupUrl + " With : " + fbUser.username);
-                    Delay(minDelayGroupFansScraper, maxDelayGroupFansScraper);
+                    AccountWorkers.Delay(minDelayGroupFansScraper, maxDelayGroupFansScraper);
                 }
                 catch (Exception ex)
                 {
@@ -212,7 +209,7 @@ namespace Groups
         /// <summary>Runs the campaign in FbGroupCampaignManagerGlobals with its own account only.</summary>
         public void StartGroupSchedulerTask()
         {
-            StartThreads(NoOfThreadsGroupCamapinScheduler, FbGroupCampaignManagerGlobals.Account.Split(':')[0], lstThreadsGroupCamapinScheduler,
+            AccountWorkers.Start(NoOfThreadsGroupCamapinScheduler, FbGroupCampaignManagerGlobals.Account.Split(':')[0], lstThreadsGroupCamapinScheduler,
                 () => isStopGroupCamapinScheduler, StartActionGroupCampaignScheduler);
         }
 
@@ -268,7 +265,7 @@ namespace Groups
                             JalnotecLogHelper.log.Debug("No Message Left To Post !");
                             return;
                         }
-                        message = lstMessages[RandomNext(0, lstMessages.Count)];
+                        message = lstMessages[AccountWorkers.RandomNext(0, lstMessages.Count)];
                         if (ChkViewSchedulerTaskUniquePostPerGroup)
                         {
                             lstMessages.Remove(message);
@@ -278,11 +275,11 @@ namespace Groups
                     string postData = "fb_dtsg=" + JalnotecHttpHelper.Get_fb_dtsg(pageSource) + "&group_id=" + GetGroupId(groupUrl) + "&message=" + Uri.EscapeDataString(message);
                     if (FbGroupCampaignManagerGlobals.MessageType == "Only Picture with message")
                     {
-                        postData += "&picture=" + Uri.EscapeDataString(Path.GetFileName(LstPicUrlsGroupCampaignManager[RandomNext(0, LstPicUrlsGroupCampaignManager.Count)]));
+                        postData += "&picture=" + Uri.EscapeDataString(Path.GetFileName(LstPicUrlsGroupCampaignManager[AccountWorkers.RandomNext(0, LstPicUrlsGroupCampaignManager.Count)]));
                     }
                     else if (FbGroupCampaignManagerGlobals.MessageType != "Only Message")
                     {
-                        postData += "&video=" + Uri.EscapeDataString(LstVideoUrlsGroupCampaignManager[RandomNext(0, LstVideoUrlsGroupCampaignManager.Count)]);
+                        postData += "&video=" + Uri.EscapeDataString(LstVideoUrlsGroupCampaignManager[AccountWorkers.RandomNext(0, LstVideoUrlsGroupCampaignManager.Count)]);
                     }
                     string response = httpHelper.postFormData(new Uri(FBGlobals.Instance.fbhomeurl + "ajax/groups/post.php"), postData, groupUrl);
                     string status = Utils.getBetween(response, "<div id=\"status\">", "</div>");
@@ -306,7 +303,7 @@ namespace Groups
                         JalnotecLogHelper.log.Debug("Waiting " + CheckGroupCompaign_InterbalInMinuts + " Minutes For Next Batch With : " + fbUser.username);
                         Thread.Sleep(CheckGroupCompaign_InterbalInMinuts * 60 * 1000);
                     }
-                    Delay(minDelayGroupManager, maxDelayGroupManager);
+                    AccountWorkers.Delay(minDelayGroupManager, maxDelayGroupManager);
                 }
                 catch (Exception ex)
                 {
@@ -322,109 +319,12 @@ namespace Groups
         /// Starts a worker for each loaded account (only accountName's when it is given), at most
         /// noOfThreads at once, unless isStop says the job is stopped.
         /// </summary>
-        private void StartThreads(int noOfThreads, string accountName, List<Thread> lstThreads, Func<bool> isStop, Action<FacebookUser> action)
-        {
-            try
-            {
-                object lockrThreadController = new object();
-                int countThreadController = 0;
-                foreach (List<string> listAccount in Utils.Split(FBGlobals.listAccounts, noOfThreads > 0 ? noOfThreads : 25))
-                {
-                    foreach (string account in listAccount)
-                    {
-                        try
-                        {
-                            lock (lockrThreadController)
-                            {
-                                if (countThreadController >= listAccount.Count)
-                                {
-                                    Monitor.Wait(lockrThreadController);
-                                }
-                                string username = account.Remove(account.IndexOf(':'));
-                                FacebookUser fbUser = null;
-                                FBGlobals.loadedAccountsDictionary.TryGetValue(username, out fbUser);
-                                if (fbUser != null && !isStop() && (string.IsNullOrEmpty(accountName) || accountName == username))
-                                {
-                                    Thread workerThread = new Thread(() =>
-                                    {
-                                        try
-                                        {
-                                            StartMultiThreads(fbUser, lstThreads, action);
-                                        }
-                                        finally
-                                        {
-                                            lock (lockrThreadController)
-                                            {
-                                                countThreadController--;
-                                                Monitor.Pulse(lockrThreadController);
-                                            }
-                                        }
-                                    }) { Name = "workerThread_Groups_" + username, IsBackground = true };
-                                    workerThread.Start();
-                                    countThreadController++;
-                                }
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-            }
-        }
-
-        private void StartMultiThreads(FacebookUser fbUser, List<Thread> lstThreads, Action<FacebookUser> action)
-        {
-            try
-            {
-                lock (lstThreads)
-                {
-                    lstThreads.Add(Thread.CurrentThread);
-                }
-                if (!fbUser.isloggedin)
-                {
-                    fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
-                    new AccountManager().LoginUsingJalnotecHttp(ref fbUser);
-                }
-                if (fbUser.isloggedin)
-                {
-                    action(fbUser);
-                }
-                else
-                {
-                    JalnotecLogHelper.log.Info("Couldn't Login With Username : " + fbUser.username);
-                    JalnotecLogHelper.log.Debug("Couldn't Login With Username : " + fbUser.username);
-                }
-            }
-            catch (Exception ex)
-            {
-                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-            }
-        }
-
         /// <summary>The group's id, the path part after "groups/" in its URL.</summary>
         private static string GetGroupId(string groupUrl)
         {
             return Regex.Match(groupUrl, "groups/([^/?#]+)").Groups[1].Value;
         }
 
-        private static int RandomNext(int minValue, int maxValue)
-        {
-            lock (random)
-            {
-                return random.Next(minValue, maxValue);
-            }
-        }
-
-        private static void Delay(int minDelay, int maxDelay)
-        {
-            Thread.Sleep(RandomNext(minDelay, maxDelay + 1) * 1000);
-        }
         #endregion
     }
 }

@@ -1,8 +1,7 @@
 /*
- * Fan Page Inviter: StartFanPageInviter starts one worker thread for each loaded account, at most
- * NoOfThreadsFanPageInviter at once (a counter under a lock, with Monitor.Wait/Pulse). A worker logs
- * its account in through AccountManager when it is not logged in, reads the account's friends and
- * invites up to FanPageInviterNoOfFriendSendInviter of them to like each loaded fan page URL,
+ * Fan Page Inviter: StartFanPageInviter runs a worker for each loaded account through
+ * AccountWorkers, at most NoOfThreadsFanPageInviter at once. A worker reads its logged-in account's
+ * friends and invites up to FanPageInviterNoOfFriendSendInviter of them to like each loaded fan page URL,
  * waiting a random minDelayFanPageInviter..maxDelayFanPageInviter seconds after each invite.
  * isStopFanPageInviter ends it; the form's Stop also aborts the threads in lstThreadsFanPageInviter.
  */
@@ -27,97 +26,9 @@ namespace Pages
         public static string ScrapersExprotFilePath = string.Empty;
         public static string ScrapersFansScraperExprotFilePath = string.Empty;
 
-        private readonly object lockrThreadControllerFanPageInviter = new object();
-        private int countThreadControllerFanPageInviter = 0;
-
         public void StartFanPageInviter()
         {
-            try
-            {
-                int numberOfThreads = 25;
-                if (NoOfThreadsFanPageInviter > 0)
-                {
-                    numberOfThreads = NoOfThreadsFanPageInviter;
-                }
-                foreach (List<string> listinner in Utils.Split(FBGlobals.listAccounts, numberOfThreads))
-                {
-                    foreach (string account in listinner)
-                    {
-                        try
-                        {
-                            lock (lockrThreadControllerFanPageInviter)
-                            {
-                                if (countThreadControllerFanPageInviter >= listinner.Count)
-                                {
-                                    Monitor.Wait(lockrThreadControllerFanPageInviter);
-                                }
-                                string username = account.Remove(account.IndexOf(':'));
-                                FacebookUser fbUser = null;
-                                FBGlobals.loadedAccountsDictionary.TryGetValue(username, out fbUser);
-                                if (fbUser != null)
-                                {
-                                    Thread workerThread = new Thread(StartMultiThreadsFanPageInviter)
-                                    {
-                                        Name = "workerThread_FanPageInviter_" + username,
-                                        IsBackground = true
-                                    };
-                                    workerThread.Start(new object[] { fbUser });
-                                    countThreadControllerFanPageInviter++;
-                                }
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-            }
-        }
-
-        public void StartMultiThreadsFanPageInviter(object parameters)
-        {
-            try
-            {
-                if (!isStopFanPageInviter)
-                {
-                    lock (lockrThreadControllerFanPageInviter)
-                    {
-                        lstThreadsFanPageInviter.Add(Thread.CurrentThread);
-                    }
-                    FacebookUser fbUser = (FacebookUser)((Array)parameters).GetValue(0);
-                    if (!fbUser.isloggedin)
-                    {
-                        fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
-                        new AccountManager().LoginUsingJalnotecHttp(ref fbUser);
-                    }
-                    if (fbUser.isloggedin)
-                    {
-                        StartActionFanPageInviter(ref fbUser);
-                    }
-                    else
-                    {
-                        JalnotecLogHelper.log.Info("Couldn't Login With Username : " + fbUser.username);
-                        JalnotecLogHelper.log.Debug("Couldn't Login With Username : " + fbUser.username);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-            }
-            finally
-            {
-                lock (lockrThreadControllerFanPageInviter)
-                {
-                    countThreadControllerFanPageInviter--;
-                    Monitor.Pulse(lockrThreadControllerFanPageInviter);
-                }
-            }
+            AccountWorkers.Start(NoOfThreadsFanPageInviter, string.Empty, lstThreadsFanPageInviter, () => isStopFanPageInviter, fbUser => StartActionFanPageInviter(ref fbUser));
         }
 
         public void StartActionFanPageInviter(ref FacebookUser fbUser)
@@ -157,9 +68,7 @@ namespace Pages
                                 JalnotecLogHelper.log.Info("Couldn't Invite Friend : " + friendId + " To Fan Page : " + pageUrl + " : " + JalnotecHttpHelper.ParseJson(response, "error"));
                                 JalnotecLogHelper.log.Debug("Couldn't Invite Friend : " + friendId + " To Fan Page : " + pageUrl + " : " + JalnotecHttpHelper.ParseJson(response, "error"));
                             }
-                            int delay = new Random().Next(minDelayFanPageInviter, maxDelayFanPageInviter + 1);
-                            JalnotecLogHelper.log.Debug("Delay For : " + delay + " Seconds");
-                            Thread.Sleep(delay * 1000);
+                            AccountWorkers.Delay(minDelayFanPageInviter, maxDelayFanPageInviter);
                         }
                     }
                     catch (Exception ex)

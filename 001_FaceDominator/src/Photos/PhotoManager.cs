@@ -1,8 +1,6 @@
 /*
- * Tag Photo: StartPhotoTagging starts one worker thread for each loaded account, at most
- * NoOfThreadsPhotoTagging at once (a counter under a lock, with Monitor.Wait/Pulse). A worker logs
- * its account in through AccountManager when it is not logged in, reads the account's friends and
- * tags up to NoOfTaggingFriendsPhotoTagging of them in each loaded photo URL, waiting a random
+ * Tag Photo: StartPhotoTagging runs a worker for each loaded account through AccountWorkers, at
+ * most NoOfThreadsPhotoTagging at once. A worker reads its logged-in account's friends and tags up to NoOfTaggingFriendsPhotoTagging of them in each loaded photo URL, waiting a random
  * minDelayPhotoTagging..maxDelayPhotoTagging seconds after each tag. isStopPhotoTagging ends it.
  */
 using System;
@@ -25,97 +23,9 @@ namespace Photos
         public static int minDelayPhotoTagging = 10;
         public static int maxDelayPhotoTagging = 20;
 
-        private readonly object lockrThreadControllerPhotoTagging = new object();
-        private int countThreadControllerPhotoTagging = 0;
-
         public void StartPhotoTagging()
         {
-            try
-            {
-                int numberOfThreads = 25;
-                if (NoOfThreadsPhotoTagging > 0)
-                {
-                    numberOfThreads = NoOfThreadsPhotoTagging;
-                }
-                foreach (List<string> listinner in Utils.Split(FBGlobals.listAccounts, numberOfThreads))
-                {
-                    foreach (string account in listinner)
-                    {
-                        try
-                        {
-                            lock (lockrThreadControllerPhotoTagging)
-                            {
-                                if (countThreadControllerPhotoTagging >= listinner.Count)
-                                {
-                                    Monitor.Wait(lockrThreadControllerPhotoTagging);
-                                }
-                                string username = account.Remove(account.IndexOf(':'));
-                                FacebookUser fbUser = null;
-                                FBGlobals.loadedAccountsDictionary.TryGetValue(username, out fbUser);
-                                if (fbUser != null)
-                                {
-                                    Thread workerThread = new Thread(StartMultiThreadsPhotoTagging)
-                                    {
-                                        Name = "workerThread_PhotoTagging_" + username,
-                                        IsBackground = true
-                                    };
-                                    workerThread.Start(new object[] { fbUser });
-                                    countThreadControllerPhotoTagging++;
-                                }
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-            }
-        }
-
-        public void StartMultiThreadsPhotoTagging(object parameters)
-        {
-            try
-            {
-                if (!isStopPhotoTagging)
-                {
-                    lock (lockrThreadControllerPhotoTagging)
-                    {
-                        lstThreadsPhotoTagging.Add(Thread.CurrentThread);
-                    }
-                    FacebookUser fbUser = (FacebookUser)((Array)parameters).GetValue(0);
-                    if (!fbUser.isloggedin)
-                    {
-                        fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
-                        new AccountManager().LoginUsingJalnotecHttp(ref fbUser);
-                    }
-                    if (fbUser.isloggedin)
-                    {
-                        StartActionPhotoTagging(ref fbUser);
-                    }
-                    else
-                    {
-                        JalnotecLogHelper.log.Info("Couldn't Login With Username : " + fbUser.username);
-                        JalnotecLogHelper.log.Debug("Couldn't Login With Username : " + fbUser.username);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
-            }
-            finally
-            {
-                lock (lockrThreadControllerPhotoTagging)
-                {
-                    countThreadControllerPhotoTagging--;
-                    Monitor.Pulse(lockrThreadControllerPhotoTagging);
-                }
-            }
+            AccountWorkers.Start(NoOfThreadsPhotoTagging, string.Empty, lstThreadsPhotoTagging, () => isStopPhotoTagging, fbUser => StartActionPhotoTagging(ref fbUser));
         }
 
         public void StartActionPhotoTagging(ref FacebookUser fbUser)
@@ -155,9 +65,7 @@ namespace Photos
                                 JalnotecLogHelper.log.Info("Couldn't Tag Friend : " + friendId + " In Photo : " + photoUrl + " : " + JalnotecHttpHelper.ParseJson(response, "error"));
                                 JalnotecLogHelper.log.Debug("Couldn't Tag Friend : " + friendId + " In Photo : " + photoUrl + " : " + JalnotecHttpHelper.ParseJson(response, "error"));
                             }
-                            int delay = new Random().Next(minDelayPhotoTagging, maxDelayPhotoTagging + 1);
-                            JalnotecLogHelper.log.Debug("Delay For : " + delay + " Seconds");
-                            Thread.Sleep(delay * 1000);
+                            AccountWorkers.Delay(minDelayPhotoTagging, maxDelayPhotoTagging);
                         }
                     }
                     catch (Exception ex)
