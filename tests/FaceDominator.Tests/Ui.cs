@@ -75,8 +75,8 @@ namespace FaceDominator.Tests
 
         /// <summary>
         /// Answers the next dialog the program opens (a file or folder dialog, or a message box)
-        /// from a background task: types the file name, when one is given, and presses the button
-        /// whose text holds the given word. The task ends once the dialog is answered.
+        /// from a background task, once it is seen on the form's UI thread: types the file name, when
+        /// one is given, and presses the button whose text holds the given word. The task ends once the dialog is answered.
         /// </summary>
         public static Task AnswerDialog(string button, string fileName = null)
         {
@@ -87,6 +87,11 @@ namespace FaceDominator.Tests
                 {
                     Thread.Sleep(20);
                     dialog = Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FrmDominator)));
+                }
+                // Under Mono a dialog on a second UI thread can hang on the shared X connection.
+                if (Run(() => dialog.InvokeRequired))
+                {
+                    throw new InvalidOperationException("The dialog is not on the form's UI thread");
                 }
                 dialog.Invoke(new Action(() =>
                 {
