@@ -43,7 +43,7 @@ namespace FaceDominator.Tests
             Assert.True(answered.Wait(10000));
             Assert.Equal(folder + "\\CreatedAccount.csv", AccountManager.AccountExprotFilePath);
 
-            JalnotecFileHelper.DesktopPath = folder;
+            // The next box starts in the folder of the file that the box before it set.
             answered = Ui.AnswerDialog("OK");
             Ui.Run(() => Ui.Field<CheckBox>(form, "chkScrapers_FansScraper_ExportFanpageUrl").Checked = true);
             Assert.True(answered.Wait(10000));

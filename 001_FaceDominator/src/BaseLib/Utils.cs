@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -45,13 +46,22 @@ namespace BaseLib
             return result.Distinct().ToList();
         }
 
-        /// <summary>Asks for an export folder, starting in the given one; cancelling keeps the given path.</summary>
+        /// <summary>
+        /// Asks for an export folder, starting in the given one, or in the folder that holds the
+        /// given path when it is not a folder (an export file set before); cancelling keeps the
+        /// folder it started in.
+        /// </summary>
         public static string UploadFolderData(string defaultPath)
         {
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
-                dialog.SelectedPath = defaultPath;
-                return dialog.ShowDialog() == DialogResult.OK ? dialog.SelectedPath : defaultPath;
+                string folder = defaultPath.Replace('\\', Path.DirectorySeparatorChar);
+                if (!Directory.Exists(folder))
+                {
+                    folder = Path.GetDirectoryName(folder);
+                }
+                dialog.SelectedPath = folder;
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.SelectedPath : folder;
             }
         }
 
