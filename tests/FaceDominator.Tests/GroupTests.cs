@@ -203,6 +203,26 @@ namespace FaceDominator.Tests
         }
 
         [Fact]
+        public void ContinueTickedForOneRunDoesNotSkipGroupsInTheNextRun()
+        {
+            FrmDominator form = CampaignForm("Again", "Only Message", "One Message", "Posted again");
+            Set(form, "ChkbGroup_ViewSchedulerTask_ContinueProcess", "true");
+            Ui.Click(form, "btnGroups_ViewScheduleTask_Start_Click");
+            WaitFor(() => Database.Select("SELECT Accomplish FROM tb_GroupCampaign").Rows[0][0].ToString() == "2");
+            Set(form, "ChkbGroup_ViewSchedulerTask_ContinueProcess", "false", "CmbGroup_ViewScheduleTask_StartProcessUsing", "Refresh");
+            Ui.Click(form, "btnGroups_ViewScheduleTask_Start_Click");
+            Set(form, "CmbGroup_ViewScheduleTask_StartProcessUsing", "Start Campaign");
+            Ui.Run(() => Ui.Field<DataGridView>(form, "grvGroup_ViewSchedulerTask_CampaignScheduler").Rows[0].Selected = true);
+
+            Ui.Click(form, "btnGroups_ViewScheduleTask_Start_Click");
+            Func<int> posted = () => Site(d => new[] { "200001", "200002" }.Sum(id => d.GroupById(id).posts.Count(p => p.text == "Posted again")));
+            WaitFor(() => posted() == 4);
+
+            Assert.Equal(4, posted());
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
         public void EditingACampaignShowsItsStoredPathsTypeAndMode()
         {
             FrmDominator form = CampaignForm("Shown", "Only Picture with message", "Random Message", "Shown message");
