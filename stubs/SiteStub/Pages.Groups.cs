@@ -1,4 +1,5 @@
 // The stand-in's group page. One page method; each job's markup on it is one part of the body below.
+using System;
 using System.Linq;
 
 namespace SiteStub
@@ -17,7 +18,7 @@ namespace SiteStub
             string header = "<div id=\"groupHeader\"><h1>" + H(group.name) + "</h1>"
                 + "<a href=\"/search/" + group.id + "/members/?group_id=" + group.id + "\"><span id=\"count_text\">" + group.members.Count + " members</span></a></div>";
             string posts = "<div id=\"posts\">" + string.Concat(group.posts.Select(p => "<div class=\"post\" data-author=\"" + p.author + "\">" + H(p.text)
-                + (string.IsNullOrEmpty(p.picture) ? string.Empty : "<img alt=\"" + H(p.picture) + "\" />")
+                + string.Concat((p.picture ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(picture => "<img alt=\"" + H(picture) + "\" />"))
                 + (string.IsNullOrEmpty(p.video) ? string.Empty : "<a class=\"video\">" + H(p.video) + "</a>") + "</div>")) + "</div>";
             string privacy = "<span class=\"fsm fcg\">" + group.privacy + " Group</span>";
             return Layout(request, group.name, header + privacy + posts);

@@ -217,7 +217,8 @@ namespace Groups
         /// Posts the campaign's content to each of the account's groups (or to the campaign's
         /// targeted URLs), as its MessageType and MessageMode say, and stores the number of groups
         /// posted to as the campaign's Accomplish. Continue starts after the groups already posted
-        /// to; unique post gives each group a message not posted before in this run.
+        /// to; unique post gives each group a message not posted before in this run; multiple
+        /// pictures posts every picture of the folder, instead of one, to each group.
         /// </summary>
         private void StartActionGroupCampaignScheduler(FacebookUser fbUser)
         {
@@ -275,7 +276,10 @@ namespace Groups
                     string postData = "fb_dtsg=" + JalnotecHttpHelper.Get_fb_dtsg(pageSource) + "&group_id=" + GetGroupId(groupUrl) + "&message=" + Uri.EscapeDataString(message);
                     if (FbGroupCampaignManagerGlobals.MessageType == "Only Picture with message")
                     {
-                        postData += "&picture=" + Uri.EscapeDataString(Path.GetFileName(LstPicUrlsGroupCampaignManager[AccountWorkers.RandomNext(0, LstPicUrlsGroupCampaignManager.Count)]));
+                        foreach (string picture in ChkbGroupGrpRequestManagerMultiplePicPerGroup ? LstPicUrlsGroupCampaignManager : new List<string> { LstPicUrlsGroupCampaignManager[AccountWorkers.RandomNext(0, LstPicUrlsGroupCampaignManager.Count)] })
+                        {
+                            postData += "&picture=" + Uri.EscapeDataString(Path.GetFileName(picture));
+                        }
                     }
                     else if (FbGroupCampaignManagerGlobals.MessageType != "Only Message")
                     {
