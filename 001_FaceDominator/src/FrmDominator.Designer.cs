@@ -409,7 +409,7 @@ namespace FaceDominator
             this.btnPages_FanPageInviter_Stop = Make<Button>("btnPages_FanPageInviter_Stop", "Stop");
             this.btnPages_FanPageInviter_Stop.Click += new System.EventHandler(this.btnPages_FanPageInviter_Stop_Click);
             this.groupBox5.Controls.Add(Flow(this.btnPages_FanPageInviter_LoadUrls, this.blPage_FanPageInviter_LoadFanPageUrlsPath, this.blPage_FanPageInviter_LoadFanPageUrlsCount, Caption("Friends to invite :"), this.txtPages_FanPageInviter_NoOfFriendsToInvite, Caption("Threads :"), this.txtPages_FanPageInviter_Threads, Caption("Delay min :"), this.txtPage_FanPageInviter_DelayMin, Caption("max :"), this.txtPage_FanPageInviter_DelayMax, this.btnPages_FanPageInviter_Start, this.btnPages_FanPageInviter_Stop));
-            AddPage(this.tabPages, "tabPageFanPageInviter", "Fan Page Inviter", this.groupBox5);
+            AddPage(this.tabPages, "tabPageFanPageInviter", "Fan Page Inviter").Controls.Add(this.groupBox5);
             this.tabScrapers = Make<TabControl>("tabScrapers", string.Empty);
             this.tabScrapers.Dock = DockStyle.Fill;
             AddPage(this.tabMain, "tabPageScrapers", "Scrapers").Controls.Add(this.tabScrapers);
