@@ -295,6 +295,8 @@ namespace Scrapers
 		{
 			try
 			{
+				this.sgroupid.Clear();
+				this.DicIds.Clear();
 				int num = 25;
 				if (this.NoOfThreadsGroupMemberScraper > 0)
 				{

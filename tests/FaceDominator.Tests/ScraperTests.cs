@@ -62,6 +62,24 @@ namespace FaceDominator.Tests
         }
 
         [Fact]
+        public void GroupMemberScraperSecondStartExportsTheSameRows()
+        {
+            FriendInfoScraper scraper;
+            FrmDominator form = GroupMemberForm(0, out scraper);
+            scraper.LstGroupURLsFriendInfoScraper = new List<string> { FBGlobals.Instance.fbhomeurl + "groups/200001/" };
+            FriendInfoScraper.ExportFilePathGroupMemberScraper = NewFile();
+            Ui.Click(form, "btnScrapers_GroupMemberScraper_Start_Click");
+            List<string> first = Rows(FriendInfoScraper.ExportFilePathGroupMemberScraper, 3);
+            Assert.Equal(Data.GroupById("200001").members.Count, first.Count);
+
+            FriendInfoScraper.ExportFilePathGroupMemberScraper = NewFile();
+            Ui.Click(form, "btnScrapers_GroupMemberScraper_Start_Click");
+
+            Assert.Equal(first, Rows(FriendInfoScraper.ExportFilePathGroupMemberScraper, 3));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
         public void GroupUrlScraperByKeywordsExportsOnlyTheOpenGroupsFound()
         {
             FriendInfoScraper scraper;
