@@ -492,8 +492,8 @@ namespace Scrapers
                                 vValue = Utils.getBetween(url111, "/", "\\/?");
                                 if (!string.IsNullOrEmpty(vValue))
                                 {
-                                    urlstorun.Add("https://www.facebook.com/groups/" + vValue + "/?ref=br_rs");
-                                    groupUrl.Add("https://www.facebook.com/groups/" + vValue + "/?ref=br_rs");
+                                    urlstorun.Add(FBGlobals.Instance.fbhomeurl + "groups/" + vValue + "/?ref=br_rs");
+                                    groupUrl.Add(FBGlobals.Instance.fbhomeurl + "groups/" + vValue + "/?ref=br_rs");
                                 }
                             }
 
