@@ -11,17 +11,20 @@ namespace FaceDominator.Tests
     /// <summary>
     /// Runs each main form in its own message loop on an STA thread, as the program does (under Mono
     /// a form made inside another loop's Invoke never gets its own Invoke calls), and drives it there.
+    /// One loop runs at a time, as in the program: under Mono two loops share the X connection and
+    /// can both handle one window's paint events.
     /// </summary>
     public static class Ui
     {
-        private static readonly Form host = Start(() => new Form { ShowInTaskbar = false });
-        private static Form current = host;
+        private static Form current;
+        private static Thread loop;
 
         private static T Start<T>(Func<T> create) where T : Form
         {
             ManualResetEvent shown = new ManualResetEvent(false);
             T form = null;
-            Thread thread = new Thread(() =>
+            loop?.Join(10000);
+            Thread thread = loop = new Thread(() =>
             {
                 form = create();
                 form.Shown += (s, e) => shown.Set();
@@ -34,7 +37,7 @@ namespace FaceDominator.Tests
             return form;
         }
 
-        /// <summary>Runs the action on the thread of the form last started (the host once it is closed).</summary>
+        /// <summary>Runs the action on the thread of the form last started.</summary>
         public static T Run<T>(Func<T> action)
         {
             return (T)current.Invoke(action);
@@ -49,7 +52,6 @@ namespace FaceDominator.Tests
         public static FrmDominator NewForm()
         {
             FrmDominator form = Start(() => new FrmDominator());
-            form.FormClosed += (s, e) => current = host;
             current = form;
             return form;
         }
