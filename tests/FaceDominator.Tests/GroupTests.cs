@@ -76,7 +76,7 @@ namespace FaceDominator.Tests
                 "txtGroupManager_GroupInviter_DelayMin", "0", "txtGroupManager_GroupInviter_DelayMax", "0");
 
             Ui.Click(form, "btnGroups_GroupInviter_Start_Click");
-            WaitFor(() => File.Exists(GroupManager.GroupReportExprotFilePath) && File.ReadAllLines(GroupManager.GroupReportExprotFilePath).Length == 4);
+            WaitFor(() => Ui.Lines(GroupManager.GroupReportExprotFilePath).Length == 4);
 
             // Bob's friends are 100001, 100003 and 100005; the first two are already in group 200001.
             Assert.Equal(new[] { "100001", "100003" }, Site(d => d.GroupById("200002").invited.ToArray()));
@@ -111,7 +111,7 @@ namespace FaceDominator.Tests
                 "txtGroupManager_GroupRequestManager_InterbalInminuts", "0", "txtGroupManager_GroupRequestManager_DelayMin", "0", "txtGroupManager_GroupRequestManager_DelayMax", "0");
 
             Ui.Click(form, "btnGroups_GroupRequestManager_Start_Click");
-            WaitFor(() => File.Exists(GroupManager.ExportLocationGroupRequest) && File.ReadAllLines(GroupManager.ExportLocationGroupRequest).Length == 4);
+            WaitFor(() => Ui.Lines(GroupManager.ExportLocationGroupRequest).Length == 4);
 
             // Dave is already a member of 200002.
             Assert.Contains("100004", Site(d => d.GroupById("200001").requests));
@@ -132,7 +132,7 @@ namespace FaceDominator.Tests
                 "txtGroup_GroupFansScraper_DelayMin", "0", "txtGroup_GroupFansScraper_DelayMax", "0");
 
             Ui.Click(form, "btnGroups_GroupFansScraper_Start_Click");
-            WaitFor(() => File.Exists(GroupManager.ExportFilePathGroupFansScraper) && File.ReadAllLines(GroupManager.ExportFilePathGroupFansScraper).Length == 7);
+            WaitFor(() => Ui.Lines(GroupManager.ExportFilePathGroupFansScraper).Length == 7);
             Thread.Sleep(300);
 
             string[] rows = File.ReadAllLines(GroupManager.ExportFilePathGroupFansScraper);

@@ -27,7 +27,7 @@ namespace FaceDominator.Tests
         /// <summary>The file's rows under its header, once it holds the given number (or after a minute).</summary>
         private static List<string> Rows(string file, int count)
         {
-            SpinWait.SpinUntil(() => File.Exists(file) && File.ReadAllLines(file).Length > count, 60000);
+            SpinWait.SpinUntil(() => Ui.Lines(file).Length > count, 60000);
             return File.ReadAllLines(file).Skip(1).ToList();
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -74,6 +75,21 @@ namespace FaceDominator.Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
     
+
+        /// <summary>
+        /// The file's lines (none while it is missing), read once its size has held for a moment:
+        /// under Mono a write to a file that is open for reading fails, whatever its share mode.
+        /// </summary>
+        public static string[] Lines(string file)
+        {
+            long size = -1;
+            while (File.Exists(file) && new FileInfo(file).Length != size)
+            {
+                size = new FileInfo(file).Length;
+                Thread.Sleep(200);
+            }
+            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+        }
 
         /// <summary>
         /// Answers the next dialog the program opens (a file or folder dialog, or a message box)
