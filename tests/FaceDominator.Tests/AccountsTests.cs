@@ -8,6 +8,8 @@ namespace FaceDominator.Tests
 {
     public class AccountsTests
     {
+        private static readonly string[] Pickers = new[] { "cmbScraper__CustomAudiencesScraper_Accounts", "cmbScraper__GroupMemberScraper_Accounts", "cmbScraper__fanscraper_Accounts", "cmbGroups_GroupCampaignManager_Accounts" };
+
         [Fact]
         public void LoadingAccountsFillsGridAndGlobalsAndStopsAtTheTrialCap()
         {
@@ -35,9 +37,19 @@ namespace FaceDominator.Tests
             Assert.Equal(new[] { "alice:pw1::::", "bob:pw2:127.0.0.1:3128::", "carol:pw3:127.0.0.1:3128:pu:pp", "dave:pw4::::" }, FBGlobals.listAccounts);
             Assert.Equal("pu", FBGlobals.loadedAccountsDictionary["carol"].proxyusername);
             Assert.False(FBGlobals.loadedAccountsDictionary.ContainsKey("erin"));
-            foreach (string picker in new[] { "cmbScraper__CustomAudiencesScraper_Accounts", "cmbScraper__GroupMemberScraper_Accounts", "cmbScraper__fanscraper_Accounts", "cmbGroups_GroupCampaignManager_Accounts" })
+            foreach (string picker in Pickers)
             {
                 Assert.Equal(new object[] { "alice", "bob", "carol", "dave" }, Ui.Run(() => Ui.Field<ComboBox>(form, picker).Items.Cast<object>().ToArray()));
+            }
+
+            // A load run on the UI thread, as a file dialog normally is, replaces the pickers' accounts.
+            File.WriteAllLines(file, new[] { "gina:pw7", "hank:pw8" });
+            answered = Ui.AnswerDialog("Open", file);
+            Ui.Run(() => Ui.Call(form, "LoadAccounts"));
+            Assert.True(answered.Wait(10000));
+            foreach (string picker in Pickers)
+            {
+                Assert.Equal(new object[] { "gina", "hank" }, Ui.Run(() => Ui.Field<ComboBox>(form, picker).Items.Cast<object>().ToArray()));
             }
             Ui.Run(() => form.Close());
             File.Delete(file);
