@@ -404,7 +404,7 @@ namespace FaceDominator
                 {
                     JalnotecLogHelper.log.Info("Please Load Campaign Fan Page URLs !");
                     JalnotecLogHelper.log.Debug("Please Load Campaign Fan Page URLs !");
-                    MessageBox.Show("Please Load Campaign Accounts !");
+                    MessageBox.Show("Please Load Campaign Fan Page URLs !");
                     return;
                 }
                 if (lblCampaigns_cmpFanPageLiker_LoadFanPageCommentsCount.Text == "0"

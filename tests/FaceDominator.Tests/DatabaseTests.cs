@@ -68,11 +68,18 @@ namespace FaceDominator.Tests
             Ui.Run(() =>
             {
                 Ui.Field<Label>(form, "lblCampaigns_cmpFanPageLiker_LoadAccountsPath").Text = accounts;
-                Ui.Field<Label>(form, "lblCampaigns_cmpFanPageLiker_LoadFanPageURLsPath").Text = "urls.txt";
                 Ui.Field<Label>(form, "lblCampaigns_cmpFanPageLiker_LoadFanPageMessagesPath").Text = "messages.txt";
                 Ui.Field<TextBox>(form, "txtCampaigns_cmpFanPageLiker_CampaignName").Text = "Spring";
                 process.SelectedItem = "Like Page";
             });
+
+            // With no fan page URLs loaded, Save asks for them and stores nothing.
+            Task answered = Ui.AnswerDialog("OK");
+            Ui.Click(form, "btnCampaigns_cmpFanPageLiker_Save_Click");
+            Assert.True(answered.Wait(10000));
+            Assert.Equal(0, Database.Select("SELECT * FROM tb_CmpFanPageLiker").Rows.Count);
+
+            Ui.Run(() => Ui.Field<Label>(form, "lblCampaigns_cmpFanPageLiker_LoadFanPageURLsPath").Text = "urls.txt");
             Ui.Click(form, "btnCampaigns_cmpFanPageLiker_Save_Click");
             Ui.Run(() => process.SelectedItem = "Share Page");
             Ui.Click(form, "btnCampaigns_cmpFanPageLiker_Save_Click");
