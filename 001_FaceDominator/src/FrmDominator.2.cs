@@ -129,6 +129,8 @@ namespace FaceDominator
                     catch (Exception ex)
                     {
                         JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                        MessageBox.Show("Please Enter Number Of Friends To Invite !");
+                        return;
                     }
 
                     #endregion
@@ -153,6 +155,8 @@ namespace FaceDominator
                     catch (Exception ex)
                     {
                         JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                        MessageBox.Show("Please Enter Delay In Numbers !");
+                        return;
                     }
 
                     Thread objThreadGroupInviter = new Thread(objGroupManager.StartGroupInviter);
