@@ -103,13 +103,22 @@ namespace FaceDominator.Tests
         [Fact]
         public void GroupRequestManagerSendsAJoinRequestToEachGroupAndWritesItsReport()
         {
+            Database.Execute("DELETE FROM tb_GroupCampaign");
             FrmDominator form = TestSite.NewForm("dave@site.test:davepw");
-            Ui.Field<GroupManager>(form, "objGroupManager").LstGroupUrlsGroupRequestManager = new List<string> { Url + "200001/", Url + "200002/", Url + "200003/" };
+            GroupManager manager = Ui.Field<GroupManager>(form, "objGroupManager");
             GroupManager.ExportLocationGroupRequest = Path.GetTempFileName();
             File.Delete(GroupManager.ExportLocationGroupRequest);
             Set(form, "CmbGroups_GroupRequestManager_StartProcessUsing", "RequestSend Using GroupUrl File", "txtGroupManager_GroupRequestManager_NoOfGroupsInBatch", "2",
                 "txtGroupManager_GroupRequestManager_InterbalInminuts", "0", "txtGroupManager_GroupRequestManager_DelayMin", "0", "txtGroupManager_GroupRequestManager_DelayMax", "0");
 
+            // From a saved campaign, with no campaign row to choose, Start starts nothing.
+            Ui.Run(() => Ui.Field<RadioButton>(form, "rdbGroupRequestSavedCampaigns").Checked = true);
+            Ui.Click(form, "btnGroups_GroupRequestManager_Start_Click");
+            Thread.Sleep(2000);
+            Assert.Empty(manager.lstThreadsGroupGroupRequstManager);
+
+            Ui.Run(() => Ui.Field<RadioButton>(form, "rdbGroupRequestGroupUrlFile").Checked = true);
+            manager.LstGroupUrlsGroupRequestManager = new List<string> { Url + "200001/", Url + "200002/", Url + "200003/" };
             Ui.Click(form, "btnGroups_GroupRequestManager_Start_Click");
             WaitFor(() => Ui.Lines(GroupManager.ExportLocationGroupRequest).Length == 4);
 
