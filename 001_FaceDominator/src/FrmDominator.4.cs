@@ -597,7 +597,12 @@ namespace FaceDominator
                     e.Cancel = true;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // A failed read or delete keeps the row, so the grid still matches the stored data.
+                JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
+                e.Cancel = true;
+            }
 
         }
         #endregion
