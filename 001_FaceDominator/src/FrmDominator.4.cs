@@ -228,10 +228,11 @@ namespace FaceDominator
 
                     #endregion
 
-                    // The stop flag is cleared and the thread list emptied before launch, so state
-                    // left by an earlier Stop does not carry into the new run.
+                    // The stop flag is cleared and ended threads are dropped from the list before
+                    // launch, so state left by an earlier Stop does not carry into the new run and
+                    // Stop still reaches the threads of a run that is still going.
                     objCustomAudiencesScraper.isStopCustomAudiencesScraper = false;
-                    objCustomAudiencesScraper.lstThreadsCustomAudiencesscraper.Clear();
+                    objCustomAudiencesScraper.lstThreadsCustomAudiencesscraper.RemoveAll(thread => !thread.IsAlive);
 
                     #region Start Process using
                     string startProcessUsing = string.Empty;
@@ -453,7 +454,7 @@ namespace FaceDominator
                         // logs it and nothing runs.
                         Pages.PageManager.FanPageInviterNoOfFriendSendInviter = Convert.ToInt32(this.txtPages_FanPageInviter_NoOfFriendsToInvite.Text);
                         objPageManager.isStopFanPageInviter = false;
-                        objPageManager.lstThreadsFanPageInviter.Clear();
+                        objPageManager.lstThreadsFanPageInviter.RemoveAll(thread => !thread.IsAlive);
 
                         #region Thread Logic
                         Regex regexToNum = new Regex("^[0-9]*$");

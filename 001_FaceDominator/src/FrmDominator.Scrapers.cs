@@ -148,7 +148,7 @@ namespace FaceDominator
                 }
                 objFriendInfoScraper.NoOfThreadsGroupMemberScraper = intNoOfThread;
                 objFriendInfoScraper.isStopFriendInfoScraper = false;
-                objFriendInfoScraper.lstThreadsGroupMemberScraper.Clear();
+                objFriendInfoScraper.lstThreadsGroupMemberScraper.RemoveAll(thread => !thread.IsAlive);
                 Thread temp = new Thread(objFriendInfoScraper.StartGroupMemberScraper);
                 temp.Start();
             }
