@@ -186,6 +186,35 @@ namespace FaceDominator
             return control;
         }
 
+        /// <summary>
+        /// A grid whose Delete key raises UserDeletingRow for each selected row first, as .NET's grid
+        /// does; Mono's deletes the rows without raising it. A row whose deletion is cancelled stays.
+        /// </summary>
+        private class RowDeletingGridView : DataGridView
+        {
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Delete && System.Type.GetType("Mono.Runtime") != null)
+                {
+                    System.Collections.Generic.List<DataGridViewRow> kept = new System.Collections.Generic.List<DataGridViewRow>();
+                    foreach (DataGridViewRow row in new System.Collections.ArrayList(SelectedRows))
+                    {
+                        DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                        if (!row.IsNewRow)
+                        {
+                            OnUserDeletingRow(deleting);
+                        }
+                        if (deleting.Cancel)
+                        {
+                            kept.Add(row);
+                        }
+                    }
+                    kept.ForEach(row => row.Selected = false);
+                }
+                return base.ProcessDataGridViewKey(e);
+            }
+        }
+
         private static Label Caption(string text)
         {
             return new Label { Text = text, AutoSize = true };
@@ -516,7 +545,7 @@ namespace FaceDominator
             this.tabMessages = Make<TabControl>("tabMessages", string.Empty);
             this.tabMessages.Dock = DockStyle.Fill;
             AddPage(this.tabMain, "tabPageMessages", "Messages").Controls.Add(this.tabMessages);
-            this.grvMessages_MessageReply_MessageDetails = Make<DataGridView>("grvMessages_MessageReply_MessageDetails", string.Empty);
+            this.grvMessages_MessageReply_MessageDetails = Make<RowDeletingGridView>("grvMessages_MessageReply_MessageDetails", string.Empty);
             this.grvMessages_MessageReply_MessageDetails.Width = 900;
             this.grvMessages_MessageReply_MessageDetails.Height = 300;
             this.grvMessages_MessageReply_MessageDetails.SelectionMode = DataGridViewSelectionMode.FullRowSelect;

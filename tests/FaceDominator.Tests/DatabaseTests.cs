@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -135,26 +136,27 @@ namespace FaceDominator.Tests
         }
 
         [Fact]
-        public void DeletingAMessageRowDeletesTheStoredMessageOfThatRowNotOfTheSelectedOne()
+        public void DeletingMessageRowsWithTheDeleteKeyDeletesTheStoredMessageOfEachRowDeleted()
         {
             Clean("tb_Setting", "tb_Message");
             Database.Execute("INSERT INTO tb_Message VALUES (@p0, @p1, @p2), (@p3, @p4, @p5)", "ann", "Sam", "ann,sam", "ben", "Tom", "ben,tom");
             FrmDominator form = Ui.NewForm();
             DataGridView grid = Ui.Field<DataGridView>(form, "grvMessages_MessageReply_MessageDetails");
-            Assert.Equal(2, Rows(grid));
+            Func<object[]> shown = () => Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["UserName"].Value).ToArray());
+            Assert.Equal(2, shown().Length);
 
-            Task answered = Ui.AnswerDialog("Yes");
+            // Both rows are selected: the first one asked about is kept, the other deleted.
+            Task answered = Ui.AnswerDialog("No").ContinueWith(t => { Thread.Sleep(500); Ui.AnswerDialog("Yes").Wait(); });
             Ui.Run(() =>
             {
-                grid.ClearSelection();
-                grid.Rows[1].Selected = true;
-                Ui.Call(form, "grvMessages_MessageReply_MessageDetails_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
+                grid.SelectAll();
+                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
             });
             Assert.True(answered.Wait(10000));
 
             DataTable stored = Database.Select("SELECT UserName FROM tb_Message");
             Assert.Single(stored.Rows);
-            Assert.Equal("ben", stored.Rows[0][0]);
+            Assert.Equal(new[] { stored.Rows[0][0] }, shown());
             Ui.Run(() => form.Close());
         }
     }
