@@ -138,8 +138,11 @@ namespace Scrapers
                 {
                     try
                     {
-                        lstThreadsFanPageScraper.Add(Thread.CurrentThread);
-                        lstThreadsFanPageScraper.Distinct();
+                        lock (lstThreadsFanPageScraper)
+                        {
+                            lstThreadsFanPageScraper.Add(Thread.CurrentThread);
+                            lstThreadsFanPageScraper.Distinct();
+                        }
                         Thread.CurrentThread.IsBackground = true;
                     }
                     catch (Exception ex)
