@@ -380,8 +380,11 @@ namespace Scrapers
 				{
 					try
 					{
-						this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
-						this.lstThreadsGroupMemberScraper.Distinct<Thread>();
+						lock (this.lockrThreadControllerGroupScraper)
+						{
+							this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
+							this.lstThreadsGroupMemberScraper = this.lstThreadsGroupMemberScraper.Distinct<Thread>().ToList<Thread>();
+						}
 						Thread.CurrentThread.IsBackground = true;
 					}
 					catch (Exception ex)
@@ -449,8 +452,11 @@ namespace Scrapers
 		{
 			try
 			{
-				this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
-				this.lstThreadsGroupMemberScraper.Distinct<Thread>();
+				lock (this.lockrThreadControllerGroupScraper)
+				{
+					this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
+					this.lstThreadsGroupMemberScraper = this.lstThreadsGroupMemberScraper.Distinct<Thread>().ToList<Thread>();
+				}
 				Thread.CurrentThread.IsBackground = true;
 			}
 			catch (Exception ex)
