@@ -20,7 +20,7 @@ namespace SiteStub
             string posts = "<div id=\"posts\">" + string.Concat(group.posts.Select(p => "<div class=\"post\" data-author=\"" + p.author + "\">" + H(p.text)
                 + string.Concat((p.picture ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(picture => "<img alt=\"" + H(picture) + "\" />"))
                 + (string.IsNullOrEmpty(p.video) ? string.Empty : "<a class=\"video\">" + H(p.video) + "</a>") + "</div>")) + "</div>";
-            string privacy = "<span class=\"fsm fcg\">" + group.privacy + " Group</span>";
+            string privacy = "<span class=\"fsm fcg\">" + group.privacy + " group</span>";
             return Layout(request, group.name, header + privacy + posts);
         }
     }

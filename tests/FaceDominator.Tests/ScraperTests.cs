@@ -79,13 +79,15 @@ namespace FaceDominator.Tests
             Ui.Run(() => form.Close());
         }
 
-        [Fact]
-        public void GroupUrlScraperByKeywordsExportsOnlyTheOpenGroupsFound()
+        [Theory]
+        [InlineData("OpenGroup", "Cooking, Open group", "200001,200003")]
+        [InlineData("ClosedGroup", "Travel, Closed group", "200002")]
+        public void GroupUrlScraperByKeywordsExportsOnlyTheGroupsOfTheTypeChecked(string type, string keywordAndType, string ids)
         {
             FriendInfoScraper scraper;
             FrmDominator form = GroupMemberForm(1, out scraper);
             scraper.LstOfGroupKeywords = new List<string> { "Cooking", "Travel" };
-            Ui.Run(() => Ui.Field<CheckBox>(form, "chkScrapers_GroupMemberScraper_OpenGroup").Checked = true);
+            Ui.Run(() => Ui.Field<CheckBox>(form, "chkScrapers_GroupMemberScraper_" + type).Checked = true);
             FriendInfoScraper.ExportFilePathGroupMemberScraperByKeyWords = NewFile();
             FriendInfoScraper.ExportFilePathGroupMemberScraperTxt = NewFile();
 
@@ -93,9 +95,9 @@ namespace FaceDominator.Tests
             Assert.True(SpinWait.SpinUntil(() => scraper.lstThreadsGroupMemberScraper.Count > 0, 10000));
             Assert.True(scraper.lstThreadsGroupMemberScraper[0].Join(60000));
 
-            // The first group comes from the search page, the second from its "more results" page; the closed one is left out.
-            Assert.Equal(new[] { "200001", "200003" }.Select(id => id + ",Cooking, Open Group," + Data.GroupById(id).members.Count),
-                Rows(FriendInfoScraper.ExportFilePathGroupMemberScraperByKeyWords, 2).Select(r => Regex.Replace(r, "^.*/groups/([0-9]+)/?", "$1")));
+            // Cooking's first group comes from the search page, its second from the "more results" page; the site spells the type lowercase.
+            Assert.Equal(ids.Split(',').Select(id => id + "," + keywordAndType + "," + Data.GroupById(id).members.Count),
+                Rows(FriendInfoScraper.ExportFilePathGroupMemberScraperByKeyWords, ids.Split(',').Length).Select(r => Regex.Replace(r, "^.*/groups/([0-9]+)/?", "$1")));
             Ui.Run(() => form.Close());
         }
 
