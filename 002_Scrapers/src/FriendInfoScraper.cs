@@ -551,7 +551,7 @@ namespace Scrapers
                                             }
                                         }
 
-                                        if (strAddress.Count() >= 2)
+                                        if (strAddress.Count() >= 3)
                                         {
                                             List<string> ListworkLocation2 = httpHelper.GetDataTag(strAddress[2], "tr");
                                             foreach (string workschol in ListworkLocation2)

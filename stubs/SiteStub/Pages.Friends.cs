@@ -50,10 +50,12 @@ namespace SiteStub
             {
                 return NotAvailable(request);
             }
-            // The current city comes first and stays empty: the data keeps only the hometown.
+            // The current city comes first and stays empty: the data keeps only the hometown. The info
+            // page's link follows the experience blocks in a summary section padded like the timeline's.
             return Layout(request, user.name, "<div class=\"fsl fwb fcb\"></div><div class=\"fsm fwn fcg\">Current City</div>"
                 + "<div class=\"fsl fwb fcb\"><a href=\"#\">" + H(user.hometown) + "</a></div><div class=\"fsm fwn fcg\">Hometown</div>"
                 + Experience(user.work, "Work") + Experience(user.school, "Education")
+                + "<div class=\"fbTimelineSummarySectionWrapper\">" + ("<a href=\"" + BaseUrl + user.id + "/info\">About " + H(user.first_name) + "</a>").PadRight(2000) + "</div>"
                 + "<div class=\"fbTimelineSection mtm _bak fbTimelineCompactSection\"><table>"
                 + "<tr><th class=\"_3sts\">Birthday</th><td><div>" + H(user.birthday) + "</div></td></tr>"
                 + "<tr><th class=\"_3sts\">Gender</th><td><div>" + H(user.gender) + "</div></td></tr></table></div>"
@@ -80,7 +82,9 @@ namespace SiteStub
                 + "<table class=\"uiInfoTable mvl mhm profileInfoTable\"><tr><th>Mobile Phones</th><td>" + H(user.phone) + "</td></tr>"
                 + "<tr><th>Email</th><td>" + H(user.email) + "</td></tr></table>"
                 + "<table class=\"uiInfoTable mal profileInfoTable uiInfoTableFixed\"><tr><th>Employers ·</th><td><div class=\"experienceTitle\"><span class=\"fwb\">"
-                + H(user.work) + "</span></div></td></tr></table>");
+                + H(user.work) + "</span></div></td></tr></table>"
+                + "<div class=\"clearfix experienceImageBlock lfloat\"><table><tr><th>Secondary school</th><td>" + H(user.highschool) + "</td></tr></table></div>"
+                + "<div class=\"uiHeader uiHeaderWithImage fbTimelineAboutMeHeader\"><h3>About " + H(user.first_name) + "</h3></div>");
         }
 
         [Page("/([0-9]+)/friends")]

@@ -9,7 +9,7 @@ namespace SiteStub
     public class User
     {
         public string id, email, password, name, first_name, last_name, gender, locale;
-        public string hometown, work, school, phone, birthday;
+        public string hometown, work, school, highschool, phone, birthday;
         public List<string> friends = new List<string>();
     }
 

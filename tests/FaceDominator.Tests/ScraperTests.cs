@@ -130,7 +130,7 @@ namespace FaceDominator.Tests
         }
 
         [Fact]
-        public void ExtractFriendsInformationExportsGraphAndAboutOfEachProfile()
+        public void ExtractFriendsInformationExportsGraphAboutAndInfoPageOfEachProfile()
         {
             FacebookUser alice = null;
             FriendInfoScraper scraper = LoggedIn(ref alice, "100002");
@@ -140,7 +140,7 @@ namespace FaceDominator.Tests
             User bob = Data.UserById("100002");
             string link = FBGlobals.Instance.fbhomeurl + bob.id;
             Assert.Equal(new[] { string.Join(",", link, bob.id, bob.name, bob.first_name, bob.last_name, bob.birthday, link, bob.gender, bob.locale, bob.hometown, "",
-                " " + bob.work, bob.school, "", "", "", bob.phone, "alice@site.test") }, Rows(FriendInfoScraper.ExportFilePathFBIDExtractor, 0));
+                " " + bob.work, bob.school, bob.highschool, "", "", bob.phone, "alice@site.test") }, Rows(FriendInfoScraper.ExportFilePathFBIDExtractor, 0));
         }
 
         [Fact]
