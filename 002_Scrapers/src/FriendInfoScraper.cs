@@ -391,10 +391,13 @@ namespace Scrapers
                                     break;
                                 }
                             }
-                            string blo = getBetween(varFriendWork[2], "<div class=\"experienceTitle\">", "</div><div");
-                            List<string> list2 = httpHelper.GetDataTag(blo, "a");
-                            string anew = list2[0].Replace("&#039;", string.Empty);
-                            university = anew;
+                            if (varFriendWork.Count() >= 3)
+                            {
+                                string blo = getBetween(varFriendWork[2], "<div class=\"experienceTitle\">", "</div><div");
+                                List<string> list2 = httpHelper.GetDataTag(blo, "a");
+                                string anew = list2[0].Replace("&#039;", string.Empty);
+                                university = anew;
+                            }
 
 
                             try
