@@ -403,7 +403,7 @@ namespace Scrapers
                             try
                             {
                                 uniersity = varFriendWork[2].Substring(varFriendWork[2].IndexOf("fbTimelineSummarySectionWrapper"), 2000);
-                                uniersity = varFriendWork[3].Substring(varFriendWork[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
+                                uniersity += varFriendWork[3].Substring(varFriendWork[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
 
                             }
                             catch (Exception ex)
@@ -816,7 +816,7 @@ namespace Scrapers
                         try
                         {
                             uniersity1 = uvarable[2].Substring(uvarable[2].IndexOf("fbTimelineSummarySectionWrapper"), 2000);
-                            uniersity1 = uvarable[3].Substring(uvarable[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
+                            uniersity1 += uvarable[3].Substring(uvarable[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
 
                         }
                         catch (Exception ex)
