@@ -171,7 +171,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("id"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("id"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             id = arrayProfileName[2];
@@ -188,7 +188,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("name"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("name"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             name = arrayProfileName[2];
@@ -205,7 +205,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("first_name"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("first_name"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             firstName = arrayProfileName[2];
@@ -222,7 +222,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("last_name"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("last_name"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             lastName = arrayProfileName[2];
@@ -239,7 +239,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("link"), 95);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("link"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             url_1 = arrayProfileName[2];
