@@ -36,7 +36,7 @@ namespace Scrapers
 							string htmlfromUrl2 = jalnotecHttpHelper.getHtmlfromUrl(new Uri(text3));
 							string between = Utils.getBetween(htmlfromUrl2, "Friends<span class=\"_gs6\">", "</span>");
 							between = between.Replace(",", string.Empty);
-							num = Convert.ToInt32(between);
+							int.TryParse(between, out num);
 						}
 						JalnotecLogHelper.log.Debug("Please  wait ..Getting  the Friends FB Id..");
 						JalnotecLogHelper.log.Info("Please  wait ..Getting  the Friends FB Id..");
