@@ -36,7 +36,7 @@ namespace Scrapers
 							string htmlfromUrl2 = jalnotecHttpHelper.getHtmlfromUrl(new Uri(text3));
 							string between = Utils.getBetween(htmlfromUrl2, "Friends<span class=\"_gs6\">", "</span>");
 							between = between.Replace(",", string.Empty);
-							num = Convert.ToInt32(between);
+							int.TryParse(between, out num);
 						}
 						JalnotecLogHelper.log.Debug("Please  wait ..Getting  the Friends FB Id..");
 						JalnotecLogHelper.log.Info("Please  wait ..Getting  the Friends FB Id..");
@@ -380,8 +380,11 @@ namespace Scrapers
 				{
 					try
 					{
-						this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
-						this.lstThreadsGroupMemberScraper.Distinct<Thread>();
+						lock (this.lockrThreadControllerGroupScraper)
+						{
+							this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
+							this.lstThreadsGroupMemberScraper = this.lstThreadsGroupMemberScraper.Distinct<Thread>().ToList<Thread>();
+						}
 						Thread.CurrentThread.IsBackground = true;
 					}
 					catch (Exception ex)
@@ -449,8 +452,11 @@ namespace Scrapers
 		{
 			try
 			{
-				this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
-				this.lstThreadsGroupMemberScraper.Distinct<Thread>();
+				lock (this.lockrThreadControllerGroupScraper)
+				{
+					this.lstThreadsGroupMemberScraper.Add(Thread.CurrentThread);
+					this.lstThreadsGroupMemberScraper = this.lstThreadsGroupMemberScraper.Distinct<Thread>().ToList<Thread>();
+				}
 				Thread.CurrentThread.IsBackground = true;
 			}
 			catch (Exception ex)

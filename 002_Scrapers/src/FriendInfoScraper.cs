@@ -171,7 +171,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("id"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("id"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             id = arrayProfileName[2];
@@ -188,7 +188,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("name"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("name"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             name = arrayProfileName[2];
@@ -205,7 +205,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("first_name"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("first_name"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             firstName = arrayProfileName[2];
@@ -222,7 +222,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("last_name"), 30);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("last_name"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             lastName = arrayProfileName[2];
@@ -239,7 +239,7 @@ namespace Scrapers
                     {
                         try
                         {
-                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("link"), 95);
+                            string largeString4 = strHTMSource.Substring(strHTMSource.IndexOf("link"));
                             string[] arrayProfileName = largeString4.Split('\"');
 
                             url_1 = arrayProfileName[2];
@@ -391,16 +391,19 @@ namespace Scrapers
                                     break;
                                 }
                             }
-                            string blo = getBetween(varFriendWork[2], "<div class=\"experienceTitle\">", "</div><div");
-                            List<string> list2 = httpHelper.GetDataTag(blo, "a");
-                            string anew = list2[0].Replace("&#039;", string.Empty);
-                            university = anew;
+                            if (varFriendWork.Count() >= 3)
+                            {
+                                string blo = getBetween(varFriendWork[2], "<div class=\"experienceTitle\">", "</div><div");
+                                List<string> list2 = httpHelper.GetDataTag(blo, "a");
+                                string anew = list2[0].Replace("&#039;", string.Empty);
+                                university = anew;
+                            }
 
 
                             try
                             {
                                 uniersity = varFriendWork[2].Substring(varFriendWork[2].IndexOf("fbTimelineSummarySectionWrapper"), 2000);
-                                uniersity = varFriendWork[3].Substring(varFriendWork[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
+                                uniersity += varFriendWork[3].Substring(varFriendWork[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
 
                             }
                             catch (Exception ex)
@@ -551,7 +554,7 @@ namespace Scrapers
                                             }
                                         }
 
-                                        if (strAddress.Count() >= 2)
+                                        if (strAddress.Count() >= 3)
                                         {
                                             List<string> ListworkLocation2 = httpHelper.GetDataTag(strAddress[2], "tr");
                                             foreach (string workschol in ListworkLocation2)
@@ -813,7 +816,7 @@ namespace Scrapers
                         try
                         {
                             uniersity1 = uvarable[2].Substring(uvarable[2].IndexOf("fbTimelineSummarySectionWrapper"), 2000);
-                            uniersity1 = uvarable[3].Substring(uvarable[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
+                            uniersity1 += uvarable[3].Substring(uvarable[3].IndexOf("fbTimelineSummarySectionWrapper"), 100);
 
                         }
                         catch (Exception ex)
