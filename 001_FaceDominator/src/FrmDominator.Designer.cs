@@ -203,10 +203,10 @@ namespace FaceDominator
                         if (!row.IsNewRow)
                         {
                             OnUserDeletingRow(deleting);
-                        }
-                        if (deleting.Cancel)
-                        {
-                            kept.Add(row);
+                            if (deleting.Cancel)
+                            {
+                                kept.Add(row);
+                            }
                         }
                     }
                     kept.ForEach(row => row.Selected = false);
