@@ -1,5 +1,5 @@
 /*
- * The form's constructor and the members its four pieces share: the worker objects each tab
+ * The form's constructor and the members its other pieces share: the worker objects each tab
  * hands its values to, the lists the campaign loaders fill, the shared objSetting that every
  * loader passes to InsertOrUpdateSetting, and the grid helpers of the Campaign Process tab.
  * At start the form reloads the saved accounts file, the group campaigns and the stored messages.
