@@ -152,143 +152,143 @@ namespace Scrapers
 		{
 			get
 			{
-				return this.t;
+				return this.lstOfGroupKeywords;
 			}
 			set
 			{
-				this.t = value;
+				this.lstOfGroupKeywords = value;
 			}
 		}
 		public int NoOfThreadsGroupMemberScraper
 		{
 			get
 			{
-				return this.u;
+				return this.noOfThreadsGroupMemberScraper;
 			}
 			set
 			{
-				this.u = value;
+				this.noOfThreadsGroupMemberScraper = value;
 			}
 		}
 		public static bool CheckScrapeCloseGroupUrlsScraper
 		{
 			get
 			{
-				return FriendInfoScraper.v;
+				return FriendInfoScraper.checkScrapeCloseGroupUrlsScraper;
 			}
 			set
 			{
-				FriendInfoScraper.v = value;
+				FriendInfoScraper.checkScrapeCloseGroupUrlsScraper = value;
 			}
 		}
 		public static bool CheckScrapeOpenGroupUrlsScraper
 		{
 			get
 			{
-				return FriendInfoScraper.w;
+				return FriendInfoScraper.checkScrapeOpenGroupUrlsScraper;
 			}
 			set
 			{
-				FriendInfoScraper.w = value;
+				FriendInfoScraper.checkScrapeOpenGroupUrlsScraper = value;
 			}
 		}
 		public static string ExportFilePathGroupMemberScraper
 		{
 			get
 			{
-				return FriendInfoScraper.x;
+				return FriendInfoScraper.exportFilePathGroupMemberScraper;
 			}
 			set
 			{
-				FriendInfoScraper.x = value;
+				FriendInfoScraper.exportFilePathGroupMemberScraper = value;
 			}
 		}
 		public static string ExportFilePathGroupMemberScraperGroupUrls
 		{
 			get
 			{
-				return FriendInfoScraper.y;
+				return FriendInfoScraper.exportFilePathGroupMemberScraperGroupUrls;
 			}
 			set
 			{
-				FriendInfoScraper.y = value;
+				FriendInfoScraper.exportFilePathGroupMemberScraperGroupUrls = value;
 			}
 		}
 		public static string ExportFilePathGroupMemberScraperTxt
 		{
 			get
 			{
-				return FriendInfoScraper.z;
+				return FriendInfoScraper.exportFilePathGroupMemberScraperTxt;
 			}
 			set
 			{
-				FriendInfoScraper.z = value;
+				FriendInfoScraper.exportFilePathGroupMemberScraperTxt = value;
 			}
 		}
 		public static string StartProcessUsingGroupMemberScraper
 		{
 			get
 			{
-				return FriendInfoScraper.aa;
+				return FriendInfoScraper.startProcessUsingGroupMemberScraper;
 			}
 			set
 			{
-				FriendInfoScraper.aa = value;
+				FriendInfoScraper.startProcessUsingGroupMemberScraper = value;
 			}
 		}
 		public static string GroupMemberScraperUsingAccount
 		{
 			get
 			{
-				return FriendInfoScraper.ab;
+				return FriendInfoScraper.groupMemberScraperUsingAccount;
 			}
 			set
 			{
-				FriendInfoScraper.ab = value;
+				FriendInfoScraper.groupMemberScraperUsingAccount = value;
 			}
 		}
 		public List<string> LstGroupURLsFriendInfoScraper
 		{
 			get
 			{
-				return this.ac;
+				return this.lstGroupURLsFriendInfoScraper;
 			}
 			set
 			{
-				this.ac = value;
+				this.lstGroupURLsFriendInfoScraper = value;
 			}
 		}
 		public int GroupUrlScraperCheckMembersMin
 		{
 			get
 			{
-				return this.ad;
+				return this.groupUrlScraperCheckMembersMin;
 			}
 			set
 			{
-				this.ad = value;
+				this.groupUrlScraperCheckMembersMin = value;
 			}
 		}
 		public int GroupUrlScraperCheckMembersMax
 		{
 			get
 			{
-				return this.ae;
+				return this.groupUrlScraperCheckMembersMax;
 			}
 			set
 			{
-				this.ae = value;
+				this.groupUrlScraperCheckMembersMax = value;
 			}
 		}
 		public static string ExportFilePathGroupMemberScraperByKeyWords
 		{
 			get
 			{
-				return FriendInfoScraper.af;
+				return FriendInfoScraper.exportFilePathGroupMemberScraperByKeyWords;
 			}
 			set
 			{
-				FriendInfoScraper.af = value;
+				FriendInfoScraper.exportFilePathGroupMemberScraperByKeyWords = value;
 			}
 		}
 		public void StartGroupMemberScraper()

@@ -12,19 +12,19 @@ namespace Scrapers
 {
     public partial class FriendInfoScraper
     {
-        private List<string> t = new List<string>();
-        private int u;
-        private static bool v;
-        private static bool w;
-        private static string x = string.Empty;
-        private static string y = string.Empty;
-        private static string z = string.Empty;
-        private static string aa = string.Empty;
-        private static string ab = string.Empty;
-        private List<string> ac = new List<string>();
-        private int ad;
-        private int ae;
-        private static string af = string.Empty;
+        private List<string> lstOfGroupKeywords = new List<string>();
+        private int noOfThreadsGroupMemberScraper;
+        private static bool checkScrapeCloseGroupUrlsScraper;
+        private static bool checkScrapeOpenGroupUrlsScraper;
+        private static string exportFilePathGroupMemberScraper = string.Empty;
+        private static string exportFilePathGroupMemberScraperGroupUrls = string.Empty;
+        private static string exportFilePathGroupMemberScraperTxt = string.Empty;
+        private static string startProcessUsingGroupMemberScraper = string.Empty;
+        private static string groupMemberScraperUsingAccount = string.Empty;
+        private List<string> lstGroupURLsFriendInfoScraper = new List<string>();
+        private int groupUrlScraperCheckMembersMin;
+        private int groupUrlScraperCheckMembersMax;
+        private static string exportFilePathGroupMemberScraperByKeyWords = string.Empty;
 
         public bool isStopFriendInfoScraper = false;
         public List<Thread> lstThreadsGroupMemberScraper = new List<Thread>();
@@ -150,11 +150,11 @@ namespace Scrapers
 
                     string birthday = "";
                     string bemail = "";
-                    string abemail = "";
+                    string employer = "";
                     string hometown = "";
                     string worklocation = "";
                     string cerrent = "";
-                    string bworkschool = "";
+                    string address = "";
                     string uniersity = "";
                     string university = "";
                     string highschool = "";
@@ -387,7 +387,7 @@ namespace Scrapers
                                 {
                                     string atext = BaseLib.Utils.getBetween(friendWork, "<div class=\"experienceTitle\">", "</div></div></div></div><");
                                     List<string> list1 = httpHelper.GetDataTag(friendWork, "a");
-                                    abemail = list1[1].Replace(",", string.Empty);
+                                    employer = list1[1].Replace(",", string.Empty);
                                     break;
                                 }
                             }
@@ -457,7 +457,7 @@ namespace Scrapers
                                                 }
                                                 if (currentworkschol.Contains("Address"))
                                                 {
-                                                    bworkschool = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Address", string.Empty).Replace(",", ";").Trim());
+                                                    address = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Address", string.Empty).Replace(",", ";").Trim());
                                                 }
                                                 if (currentworkschol.Contains("Email"))
                                                 {
@@ -484,10 +484,10 @@ namespace Scrapers
                                                     string[] blngs = Regex.Split(blng[1], "span");
                                                     if (blngs.Count() >= 2)
                                                     {
-                                                        abemail = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
+                                                        employer = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
                                                     }
 
-                                                    worklocation = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Employers ·", string.Empty).Replace(abemail, string.Empty).Replace(",", ";").Trim());
+                                                    worklocation = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Employers ·", string.Empty).Replace(employer, string.Empty).Replace(",", ";").Trim());
                                                 }
                                                 if (currentworkschol.Contains("Secondary school"))
                                                 {
@@ -567,7 +567,7 @@ namespace Scrapers
                                                 }
                                                 if (currentworkschol.Contains("Address"))
                                                 {
-                                                    bworkschool = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Address", string.Empty).Replace(",", ";").Trim());
+                                                    address = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Address", string.Empty).Replace(",", ";").Trim());
                                                 }
                                                 if (currentworkschol.Contains("Email"))
                                                 {
@@ -594,10 +594,10 @@ namespace Scrapers
                                                     string[] blngs = Regex.Split(blng[1], "span");
                                                     if (blngs.Count() >= 2)
                                                     {
-                                                        abemail = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
+                                                        employer = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
                                                     }
 
-                                                    worklocation = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Employers ·", string.Empty).Replace(abemail, string.Empty).Replace(",", ";").Trim());
+                                                    worklocation = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Employers ·", string.Empty).Replace(employer, string.Empty).Replace(",", ";").Trim());
                                                 }
                                                 if (currentworkschol.Contains("Secondary school"))
                                                 {
@@ -666,11 +666,11 @@ namespace Scrapers
                                                     string[] blngs = Regex.Split(blng[1], "span");
                                                     if (blngs.Count() >= 2)
                                                     {
-                                                        abemail = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
-                                                       abemail = abemail.Replace("&#039;", string.Empty);
+                                                        employer = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
+                                                       employer = employer.Replace("&#039;", string.Empty);
                                                     }
 
-                                                    worklocation = System.Net.WebUtility.HtmlDecode(workdata.Replace("Employers ·", string.Empty).Replace(abemail, string.Empty).Replace(",", ";").Trim());
+                                                    worklocation = System.Net.WebUtility.HtmlDecode(workdata.Replace("Employers ·", string.Empty).Replace(employer, string.Empty).Replace(",", ";").Trim());
                                                 }
 
                                                 if (workdata.Contains("Secondary school"))
@@ -746,7 +746,7 @@ namespace Scrapers
                             string profileLinkId = FBGlobals.Instance.fbhomeurl + id;
                             string strData = id + "," + name + "," + firstName + "," + lastName + "," + url_1 + "," + gender_1 + "," + locale;
                             string strData1 = "ProfileLink,Id,Name, FirstName,LastName,Birthday,Link,Gender,Locale,HomeTown,CurrentLocation,Employer,University,Secondary School,HighSchool ,Email,Telephone,UserAccount";
-                            string strData2 = profileLinkId + "," + id + "," + name + "," + firstName + "," + lastName + "," + birthday + "," + url_1 + "," + gender_1 + "," + locale + "," + hometown + "," + cerrent + ", " + abemail + ","
+                            string strData2 = profileLinkId + "," + id + "," + name + "," + firstName + "," + lastName + "," + birthday + "," + url_1 + "," + gender_1 + "," + locale + "," + hometown + "," + cerrent + ", " + employer + ","
                                  + university + "," + highschool + ",," + bemail + ","
                                  + bphone + ","
                                  + fbUser.username;
@@ -836,7 +836,7 @@ namespace Scrapers
                                     string hrfLink = str[1];
 
                                     string strAboutInfoSource1 = httpHelper.getHtmlfromUrl(new Uri(hrfLink));
-                                    string uname1 = "", birthday = "", bworkschool = "", bemail = "", bworkschool2 = "", worklocation1 = "", abemail = "", bphone = "";
+                                    string uname1 = "", birthday = "", gender = "", bemail = "", address = "", worklocation1 = "", employer = "", bphone = "";
                                     string[] strname2 = Regex.Split(strAboutInfoSource1, "nameButton uiButton uiButtonOverlay");
                                     List<string> list1name1 = httpHelper.GetDataTag(strname2[1], "span");
                                     uname1 = System.Net.WebUtility.HtmlDecode(list1name1[0].Replace(",", ";").Trim());
@@ -853,7 +853,7 @@ namespace Scrapers
                                             }
                                             if (workschol.Contains("Sex"))
                                             {
-                                                bworkschool = System.Net.WebUtility.HtmlDecode(workschol.Replace("Sex", string.Empty).Replace(",", ";").Trim());
+                                                gender = System.Net.WebUtility.HtmlDecode(workschol.Replace("Sex", string.Empty).Replace(",", ";").Trim());
                                             }
                                         }
                                     }
@@ -871,7 +871,7 @@ namespace Scrapers
                                             }
                                             if (currentworkschol.Contains("Address"))
                                             {
-                                                bworkschool2 = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Address", string.Empty).Replace(",", ";").Trim());
+                                                address = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Address", string.Empty).Replace(",", ";").Trim());
                                             }
                                             if (currentworkschol.Contains("Email"))
                                             {
@@ -900,10 +900,10 @@ namespace Scrapers
                                                 string[] blngs = Regex.Split(blng[1], "span");
                                                 if (blngs.Count() >= 2)
                                                 {
-                                                    abemail = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
+                                                    employer = System.Net.WebUtility.HtmlDecode(blngs[1].Replace("class=\"fwb\">", string.Empty).Replace("</", string.Empty).Replace(",", ";").Trim());
                                                 }
 
-                                                worklocation1 = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Employers ·", string.Empty).Replace(abemail, string.Empty).Replace(",", ";").Trim());
+                                                worklocation1 = System.Net.WebUtility.HtmlDecode(currentworkschol.Replace("Employers ·", string.Empty).Replace(employer, string.Empty).Replace(",", ";").Trim());
                                             }
 
                                         }
@@ -914,7 +914,7 @@ namespace Scrapers
                                         try
                                         {
                                             string strData1 = "Name,Birthday, Gender,Mobile_Phones,Email,Location,JobPosition,JobCompany,URL,Used Account";
-                                            string strData2 = uname1 + "," + birthday + ", " + bworkschool + "," + bphone + "," + bemail + "," + bworkschool2 + "," + worklocation1 + "," + abemail + "," + hrfLink + "," + fbUser.username;
+                                            string strData2 = uname1 + "," + birthday + ", " + gender + "," + bphone + "," + bemail + "," + address + "," + worklocation1 + "," + employer + "," + hrfLink + "," + fbUser.username;
 
 
                                             JalnotecFileHelper.ExportDataCSVFile(strData1, strData2, ExportFilePathFBIDExtractor);
