@@ -64,14 +64,13 @@ namespace Scrapers
                 }
 
                 string[] AccountArray = CustomAudiencesScraperUsingAccount.Split(':');
-                string AccountSpliiter = AccountArray[0];
+                string selectedUsername = AccountArray[0];
 
  
                 
-                List<List<string>> listOfList_AccountsListsCustomAudiencesScraper = new List<List<string>>();
                 if (FBGlobals.listAccounts.Count > 0)
                 {
-                    listOfList_AccountsListsCustomAudiencesScraper = FBGlobals.listAccounts.Split(NoOfThreadsPerAccount);
+                    List<List<string>> listOfList_AccountsListsCustomAudiencesScraper = FBGlobals.listAccounts.Split(NoOfThreadsPerAccount);
 
                     foreach (List<string> listAccount in listOfList_AccountsListsCustomAudiencesScraper)
                     {
@@ -86,22 +85,22 @@ namespace Scrapers
  
                                     #region Threading
 
-                                    string Is_Split_account = item.Remove(item.IndexOf(':'));
+                                    string username = item.Remove(item.IndexOf(':'));
 
-                                    if (AccountSpliiter == Is_Split_account)
+                                    if (selectedUsername == username)
                                     {
                                    
                                         FacebookUser fbUser = null;
 
-                                        FBGlobals.loadedAccountsDictionary.TryGetValue(Is_Split_account, out fbUser);
+                                        FBGlobals.loadedAccountsDictionary.TryGetValue(username, out fbUser);
                                         
                                         if (fbUser != null)
                                         {
 
-                                            Thread profileUpdaterThread = new Thread(StartMultiThreadsCustomAudiencesscraper);
-                                            profileUpdaterThread.Name = "workerThread_Profiler_" + Is_Split_account;
-                                            profileUpdaterThread.IsBackground = true;
-                                            profileUpdaterThread.Start(new object[] { fbUser });
+                                            Thread workerThread = new Thread(StartMultiThreadsCustomAudiencesscraper);
+                                            workerThread.Name = "workerThread_Profiler_" + username;
+                                            workerThread.IsBackground = true;
+                                            workerThread.Start(new object[] { fbUser });
                          
                                             countThreadControllerCustomAudiencesScraper++;
                                             
@@ -166,15 +165,13 @@ namespace Scrapers
 
                      
 
-                    Array param = new object[1];
-                    param = (Array)parameters;
+                    Array param = (Array)parameters;
 
                     FacebookUser fbUser = (FacebookUser)param.GetValue(0);
 
                     if (!fbUser.isloggedin)
                     {
-                        JalnotecHttpHelper O_jalnotecHttpHelper = new JalnotecHttpHelper();
-                        fbUser.jalnotecHttpHelper = O_jalnotecHttpHelper;
+                        fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
 
                         AccountManager accountInstance = new AccountManager();
                         accountInstance.LoginUsingJalnotecHttp(ref fbUser);
@@ -241,9 +238,8 @@ namespace Scrapers
 
         public void StartActionAudiencesGroupsScraperByUrls(ref FacebookUser fbUser)
         {
-            string pageSource = string.Empty;
             JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
-            pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
+            string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
 
             string UserCheck = JalnotecHttpHelper.GetParamValue(pageSource, "user");
 
@@ -255,8 +251,7 @@ namespace Scrapers
             {
                 try
                 {
-                    string url = item;
-                    string _pageSource = httpHelper.getHtmlfromUrl(new Uri(url));
+                    string _pageSource = httpHelper.getHtmlfromUrl(new Uri(item));
                     string Searchob = string.Empty;
 
                     GetGroupUrls_Ajax(_pageSource, ref fbUser, UserCheck, Searchob);
@@ -406,7 +401,7 @@ namespace Scrapers
             friendsCount = friendsCount.Replace("members", "").Replace(",", "").Replace("Members", "").Replace("(", "").Replace(")", "");
             try
             {
-                count = Convert.ToInt32(friendsCount.ToString());
+                count = Convert.ToInt32(friendsCount);
             }
             catch (Exception ex)
             {
@@ -427,9 +422,8 @@ namespace Scrapers
             GetGroupDetails(ref FBuser, GroupUrllst);
             string a_pageSource = string.Empty;
             List<string> groupUrl = new List<string>();
-            List<string> test1 = new List<string>();
-            string sParts = string.Empty;
-            string rev = string.Empty;
+            string encodedTitle = string.Empty;
+            string encodedQuery = string.Empty;
             string data = string.Empty;
             string cursor = string.Empty;
 
@@ -437,8 +431,8 @@ namespace Scrapers
             {
                 bool Iscursor = false;
 
-                rev = Utils.getBetween(pageSource, "encoded_query\":\"", "\"");
-                sParts = Utils.getBetween(pageSource, "encoded_title\":\"", "\"");
+                encodedQuery = Utils.getBetween(pageSource, "encoded_query\":\"", "\"");
+                encodedTitle = Utils.getBetween(pageSource, "encoded_title\":\"", "\"");
                 data = Utils.getBetween(pageSource, "filter_ids\":", "},") + "}";
                 pageSource = pageSource.Replace("\\\"", "\"").Replace("\\", "");
 
@@ -449,10 +443,9 @@ namespace Scrapers
                 {
 
                     List<string> _GroupUrllst = new List<string>();
-                    bool iscursor = false;
                     string base_one = string.Empty;
 
-                    string Params = "{\"view\":\"list\",\"encoded_query\":\"" + rev + "\",\"encoded_title\":\"" + sParts +
+                    string Params = "{\"view\":\"list\",\"encoded_query\":\"" + encodedQuery + "\",\"encoded_title\":\"" + encodedTitle +
                                     "\",\"ref\":\"unknown\",\"logger_source\":\"www_main\",\"typeahead_sid\":\"\",\"tl_log\":false," +
                                     "\"impression_id\":\"89ec6c8d\",\"filter_ids\":" + data +
                                     ",\"experience_type\":\"grammar\",\"exclude_ids\":null,\"browse_location\":\"\"," +
@@ -479,17 +472,17 @@ namespace Scrapers
 
 
                     pageSource = pageSource.Replace("href=\\\"\\/groups", "GroupLinkSplitMarker");
-                    string[] source111 = Regex.Split(pageSource, "GroupLinkSplitMarker");
-                    source111 = source111.Skip(1).ToArray();
+                    string[] groupLinkParts = Regex.Split(pageSource, "GroupLinkSplitMarker");
+                    groupLinkParts = groupLinkParts.Skip(1).ToArray();
                     string vValue = string.Empty;
 
-                    foreach (string url111 in source111)
+                    foreach (string groupLinkPart in groupLinkParts)
                     {
                         try
                         {
-                            if (!url111.Contains("membership") && !url111.Contains("confirm_cancel_join_dialog.php"))
+                            if (!groupLinkPart.Contains("membership") && !groupLinkPart.Contains("confirm_cancel_join_dialog.php"))
                             {
-                                vValue = Utils.getBetween(url111, "/", "\\/?");
+                                vValue = Utils.getBetween(groupLinkPart, "/", "\\/?");
                                 if (!string.IsNullOrEmpty(vValue))
                                 {
                                     urlstorun.Add(FBGlobals.Instance.fbhomeurl + "groups/" + vValue + "/?ref=br_rs");
@@ -588,9 +581,8 @@ namespace Scrapers
         public void StartActionAudiencesScraperByUrls(ref FacebookUser fbUser)
         {
 
-            string pageSource = string.Empty;
             JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
-            pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
+            string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
 
             string UserCheck = JalnotecHttpHelper.GetParamValue(pageSource, "user");
 
@@ -603,8 +595,7 @@ namespace Scrapers
             {
                 try
                 {
-                    string url = item;
-                    string _pageSource = httpHelper.getHtmlfromUrl(new Uri(url));
+                    string _pageSource = httpHelper.getHtmlfromUrl(new Uri(item));
                     string Searchob = string.Empty;
 
                     GetGrpMember_Ajax(_pageSource, ref fbUser, UserCheck, Searchob);
@@ -623,9 +614,8 @@ namespace Scrapers
         public void StartActionAudiencesScraper(ref FacebookUser fbUser)
         {
  
-                string pageSource = string.Empty;
                 JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
-                pageSource =httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
+                string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
 
                 string UserCheck = JalnotecHttpHelper.GetParamValue(pageSource, "user");
 
@@ -682,9 +672,8 @@ namespace Scrapers
 
         public void StartActionAudiencesScraperGroupUsingKeywords(ref FacebookUser fbUser)
         {
-            string pageSource = string.Empty;
             JalnotecHttpHelper httpHelper = fbUser.jalnotecHttpHelper;
-            pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
+            string pageSource = httpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl));
 
             string UserCheck = JalnotecHttpHelper.GetParamValue(pageSource, "user");
 
@@ -793,9 +782,8 @@ namespace Scrapers
             JalnotecHttpHelper httpHelper = FBuser.jalnotecHttpHelper;
             string a_pageSource = string.Empty;            
             List<string> users = new List<string>();
-            List<string> _test1 = new List<string>();
-            string rev = string.Empty;
-            string sParts = string.Empty;
+            string encodedQuery = string.Empty;
+            string encodedTitle = string.Empty;
             string data = string.Empty;
             string cursor = string.Empty;
 
@@ -803,8 +791,8 @@ namespace Scrapers
             {
                 bool gotmatch = false;
 
-                rev = Utils.getBetween(pageSource, "encoded_query\":\"", "\"");
-                sParts = Utils.getBetween(pageSource, "encoded_title\":\"", "\"");
+                encodedQuery = Utils.getBetween(pageSource, "encoded_query\":\"", "\"");
+                encodedTitle = Utils.getBetween(pageSource, "encoded_title\":\"", "\"");
                 data = Utils.getBetween(pageSource, "filter_ids\":", "},") + "}";
                 pageSource = pageSource.Replace("\\\"", "\"").Replace("\\", "");
 
@@ -823,18 +811,16 @@ namespace Scrapers
                             if (!item.Contains("<html><body><script type") && item.Contains("data-bt=") && !item.Contains("_7kf _8o _8s lfloat _ohe"))
                             {
                                 string Names = Utils.getBetween(item, "<a href=\"", "=br_rs&amp;fref=");
-                                string names2 = Names;
-                                users.Add(names2.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
+                                users.Add(Names.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
 
                             }
                             else if (!item.Contains("<html><body><script type") && item.Contains("data-bt=") && item.Contains("_7kf _8o _8s lfloat _ohe"))
                             {
                                 string Names = Utils.getBetween(item, "_7kf _8o _8s lfloat _ohe", "?ref").Replace("\"", "").Replace("href=", "");
-                                string names2 = Names;
-                                users.Add(names2.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
+                                users.Add(Names.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
 
-                                JalnotecLogHelper.log.Info("Find The Profile Link : " + names2.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
-                                JalnotecLogHelper.log.Debug("Find The Profile Link : " + names2.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
+                                JalnotecLogHelper.log.Info("Find The Profile Link : " + Names.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
+                                JalnotecLogHelper.log.Debug("Find The Profile Link : " + Names.Replace("&amp", "").Replace("ref", "").Replace("?", "").Trim());
                             }
 
                         }
@@ -865,7 +851,7 @@ namespace Scrapers
                     string[] split = Regex.Split(pageSource, "BrowseScrollingPager");
                     string base_one = string.Empty;
 
-                    string Params = "{\"view\":\"list\",\"encoded_query\":\"" + rev + "\",\"encoded_title\":\"" + sParts +
+                    string Params = "{\"view\":\"list\",\"encoded_query\":\"" + encodedQuery + "\",\"encoded_title\":\"" + encodedTitle +
                                     "\",\"ref\":\"unknown\",\"logger_source\":\"www_main\",\"typeahead_sid\":\"\"," +
                                     "\"tl_log\":false,\"impression_id\":\"89ec6c8d\",\"filter_ids\":" + data +
                                     ",\"experience_type\":\"grammar\",\"exclude_ids\":null,\"browse_location\":\"\"," +
@@ -980,9 +966,7 @@ namespace Scrapers
 
                         string UriInfo = item.Replace(FBGlobals.Instance.fbhomeurl, FBGlobals.Instance.fbgraphUrl).Replace("?ref/about","/");
 
-                        string URL = UriInfo;
-
-                        string mainPageSource = HttpHelper.getHtmlfromUrl(new Uri(URL));
+                        string mainPageSource = HttpHelper.getHtmlfromUrl(new Uri(UriInfo));
 
                         if (mainPageSource.Contains("id"))
                         {
@@ -1166,9 +1150,9 @@ namespace Scrapers
         #endregion
         public static bool  ValidateNumber(string strInputNo)
         {
-            Regex objNotNaturalPattern = new Regex("^[0-9]*$");
+            Regex digitsOnlyPattern = new Regex("^[0-9]*$");
 
-            if (!string.IsNullOrEmpty(strInputNo) && objNotNaturalPattern.IsMatch(strInputNo))
+            if (!string.IsNullOrEmpty(strInputNo) && digitsOnlyPattern.IsMatch(strInputNo))
             {
                 return true;
             }

@@ -71,8 +71,7 @@ namespace Scrapers
                 }
                 if (FBGlobals.listAccounts.Count >= 1)
                 {
-                    List<List<string>> splittedlistAccounts = new List<List<string>>();
-                    splittedlistAccounts = Utils.Split(FBGlobals.listAccounts, numberOfThreads);
+                    List<List<string>> splittedlistAccounts = Utils.Split(FBGlobals.listAccounts, numberOfThreads);
                     foreach (List<string> listinner in splittedlistAccounts)
                     {
                         foreach (string account in listinner)
@@ -151,8 +150,7 @@ namespace Scrapers
                     }
                     try
                     {
-                        Array paramsArray = new object[1];
-                        paramsArray = (Array)parameters;
+                        Array paramsArray = (Array)parameters;
 
                         // Element 0 must be a FacebookUser, otherwise the cast throws and is
                         // logged below.
@@ -161,8 +159,7 @@ namespace Scrapers
                         {
                             // Each login gets a fresh helper attached to the user, and
                             // FindCategoryUsingKeywords later reads it back.
-                            JalnotecHttpHelper objJalnotecHttpHelper = new JalnotecHttpHelper();
-                            fbUser.jalnotecHttpHelper = objJalnotecHttpHelper;
+                            fbUser.jalnotecHttpHelper = new JalnotecHttpHelper();
                             AccountManager objAccountManager = new AccountManager();
                             objAccountManager.LoginUsingJalnotecHttp(ref fbUser);
                         }
@@ -255,12 +252,9 @@ namespace Scrapers
                 JalnotecLogHelper.log.Debug("Logged With " + fbUser.username);
                 JalnotecLogHelper.log.Info("Please Wait---------!");
                 string category = string.Empty;
-                string mylikename = string.Empty;
-                List<string> lstNameURlMyLikes = new List<string>();
+                string fanPageName = string.Empty;
                 List<string> lstLikesURL = new List<string>();
                 string pageSource = httpHelper.getHtmlfromUrl(new Uri("http://www.facebook.com/home.php"));
-                string fb_dtsg = string.Empty;
-                List<string> LstGroupCategory = new List<string>();
 
                 DataSet ds = new DataSet();
                 DataTable dt = ds.Tables.Add("FanPages");
@@ -276,17 +270,17 @@ namespace Scrapers
                         foreach (string result in Regex.Split(searchSource, "<div class=\"pageResult\">").Skip(1))
                         {
                             string fanPageUrl = FBGlobals.Instance.fbhomeurl + Utils.getBetween(result, "<a href=\"/", "\"");
-                            mylikename = WebUtility.HtmlDecode(Utils.getBetween(result, "\">", "</a>")).Replace(",", string.Empty);
+                            fanPageName = WebUtility.HtmlDecode(Utils.getBetween(result, "\">", "</a>")).Replace(",", string.Empty);
                             category = WebUtility.HtmlDecode(Utils.getBetween(result, "<div class=\"pageCategory\">", "</div>")).Replace(",", string.Empty);
-                            JalnotecFileHelper.ExportDataCSVFile("Keyword,FanPageName,Category,FanPageUrl", keyword + "," + mylikename + "," + category + "," + fanPageUrl, PageManager.ScrapersExprotFilePath);
+                            JalnotecFileHelper.ExportDataCSVFile("Keyword,FanPageName,Category,FanPageUrl", keyword + "," + fanPageName + "," + category + "," + fanPageUrl, PageManager.ScrapersExprotFilePath);
                             if (!lstLikesURL.Contains(fanPageUrl))
                             {
                                 lstLikesURL.Add(fanPageUrl);
                                 JalnotecFileHelper.ExportDataCSVFile("FanPageUrl", fanPageUrl, PageManager.ScrapersFansScraperExprotFilePath);
                             }
-                            dt.Rows.Add(keyword, mylikename, category, fanPageUrl);
-                            JalnotecLogHelper.log.Info("Fan Page : " + mylikename + " Category : " + category + " Keyword : " + keyword);
-                            JalnotecLogHelper.log.Debug("Fan Page : " + mylikename + " Category : " + category + " Keyword : " + keyword);
+                            dt.Rows.Add(keyword, fanPageName, category, fanPageUrl);
+                            JalnotecLogHelper.log.Info("Fan Page : " + fanPageName + " Category : " + category + " Keyword : " + keyword);
+                            JalnotecLogHelper.log.Debug("Fan Page : " + fanPageName + " Category : " + category + " Keyword : " + keyword);
                         }
                     }
                     catch (Exception ex)
