@@ -12,8 +12,7 @@ namespace FaceDominator
         {
             try
             {
-                string exportPath = string.Empty;
-                exportPath = Utils.UploadFolderData(JalnotecFileHelper.DesktopPath);
+                string exportPath = Utils.UploadFolderData(JalnotecFileHelper.DesktopPath);
                 exportPath = exportPath + "\\GroupInviterReport.csv";
                 JalnotecLogHelper.log.Info("Export Data File Path :" + exportPath);
                 JalnotecLogHelper.log.Debug("Export Data File Path :" + exportPath);

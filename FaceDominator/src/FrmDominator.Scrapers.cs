@@ -149,8 +149,7 @@ namespace FaceDominator
                 objFriendInfoScraper.NoOfThreadsGroupMemberScraper = intNoOfThread;
                 objFriendInfoScraper.isStopFriendInfoScraper = false;
                 objFriendInfoScraper.lstThreadsGroupMemberScraper.RemoveAll(thread => !thread.IsAlive);
-                Thread temp = new Thread(objFriendInfoScraper.StartGroupMemberScraper);
-                temp.Start();
+                new Thread(objFriendInfoScraper.StartGroupMemberScraper).Start();
             }
             catch (Exception ex)
             {
@@ -229,8 +228,7 @@ namespace FaceDominator
                 }
                 objFanPageScraper.isStopFanPageScraper = false;
                 objFanPageScraper.lstThreadsFanPageScraper.Clear();
-                Thread temp = new Thread(objFanPageScraper.StartFanPageScraper);
-                temp.Start();
+                new Thread(objFanPageScraper.StartFanPageScraper).Start();
             }
             catch (Exception ex)
             {

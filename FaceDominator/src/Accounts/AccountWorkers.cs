@@ -1,8 +1,8 @@
 /*
- * Runs a job's work for each loaded account, as every worker tab does: the accounts are split into
- * groups of the set thread count and one worker thread runs per account, at most a group's size at
- * once (counted under a lock with Monitor.Wait/Pulse). A worker logs its account in through
- * AccountManager when it is not logged in, then does the job's action with it.
+ * Runs a worker tab's action for each loaded account: the accounts are split into groups of the
+ * set thread count and one worker thread runs per account, at most a group's size at once
+ * (counted under a lock with Monitor.Wait/Pulse). A worker logs its account in through
+ * AccountManager when it is not logged in, then does the tab's action with it.
  */
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,8 @@
 /*
  * The Groups tab's workers. Each Start runs a worker for each loaded account through
  * AccountWorkers, on the set number of threads. A worker works through the group URLs with its
- * logged-in account, waiting a random min..max number of seconds
- * between actions and ending once its stop flag is set.
+ * logged-in account, waiting a random min..max number of seconds between actions and ending
+ * once its stop flag is set.
  */
 using System;
 using System.Collections.Generic;
@@ -317,12 +317,8 @@ namespace Groups
         }
         #endregion
 
-        #region Threads
+        #region Helpers
 
-        /// <summary>
-        /// Starts a worker for each loaded account (only accountName's when it is given), at most
-        /// noOfThreads at once, unless isStop says the job is stopped.
-        /// </summary>
         /// <summary>The group's id, the path part after "groups/" in its URL.</summary>
         private static string GetGroupId(string groupUrl)
         {

@@ -1,8 +1,9 @@
 /*
  * Fan Page Inviter: StartFanPageInviter runs a worker for each loaded account through
  * AccountWorkers, at most NoOfThreadsFanPageInviter at once. A worker reads its logged-in account's
- * friends and invites up to FanPageInviterNoOfFriendSendInviter of them to like each loaded fan page URL,
- * waiting a random minDelayFanPageInviter..maxDelayFanPageInviter seconds after each invite.
+ * friends and invites up to FanPageInviterNoOfFriendSendInviter of them to like each loaded fan
+ * page URL, waiting a random minDelayFanPageInviter..maxDelayFanPageInviter seconds after each
+ * invite.
  * isStopFanPageInviter ends it; the form's Stop also aborts the threads in lstThreadsFanPageInviter.
  */
 using System;

@@ -1,6 +1,7 @@
 /*
  * Tag Photo: StartPhotoTagging runs a worker for each loaded account through AccountWorkers, at
- * most NoOfThreadsPhotoTagging at once. A worker reads its logged-in account's friends and tags up to NoOfTaggingFriendsPhotoTagging of them in each loaded photo URL, waiting a random
+ * most NoOfThreadsPhotoTagging at once. A worker reads its logged-in account's friends and tags up
+ * to NoOfTaggingFriendsPhotoTagging of them in each loaded photo URL, waiting a random
  * minDelayPhotoTagging..maxDelayPhotoTagging seconds after each tag. isStopPhotoTagging ends it.
  */
 using System;
