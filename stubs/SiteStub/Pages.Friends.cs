@@ -111,7 +111,7 @@ namespace SiteStub
             return "for (;;);<ul>" + UserItems(user.friends.Skip(start).Take(FriendsPageSize)) + "</ul>";
         }
 
-        /// <summary>A list item a user: the profile link with its hovercard, the user's name.</summary>
+        /// <summary>A list item per user: the profile link with its hovercard, the user's name.</summary>
         private string UserItems(IEnumerable<string> ids)
         {
             return string.Concat(ids.Select(Data.UserById).Where(u => u != null).Select(u => "<li><a href=\"/profile.php?id=" + u.id

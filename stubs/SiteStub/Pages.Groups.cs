@@ -1,4 +1,4 @@
-// The stand-in's group page. One page method; each job's markup on it is one part of the body below.
+// The stand-in's group page (/groups/ID/): its header, privacy and posts.
 using System;
 using System.Linq;
 
@@ -6,7 +6,7 @@ namespace SiteStub
 {
     public partial class Site
     {
-        /// <summary>A group's page: its name as the page title and, in the header, its id and member count, then its privacy.</summary>
+        /// <summary>A group's page: its name as the page title and, in the header, its id and member count, then its privacy and its posts.</summary>
         [Page("/groups/(?<id>[0-9]+)/?")]
         private string GroupPage(Request request)
         {

@@ -1,6 +1,7 @@
 // The stand-in's photo page (/photo.php?fbid=ID), fan page (/pages/NAME/ID), the viewer's friend
 // list, and the photo-tag and page-invite actions, which change the photo's tags and the page's
-// invited list. An action answers {"tagged":ID} / {"invited":ID}, or {"error":...} when refused.
+// invited list. An action answers with the payload {"tagged":ID} / {"invited":ID}, or {"error":...}
+// when refused.
 using System.Linq;
 
 namespace SiteStub

@@ -1,5 +1,5 @@
-// The stand-in's server core: routing, sessions and request tokens. Each job's pages live in a
-// Pages.*.cs file of this partial class, as methods marked [Page("regex on the path")].
+// The stand-in's server core: routing, sessions and request tokens. Each part of the site has its
+// pages in a Pages.*.cs file of this partial class, as methods marked [Page("regex on the path")].
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

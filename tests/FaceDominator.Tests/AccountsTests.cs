@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BaseLib;
 using Xunit;
@@ -26,10 +28,10 @@ namespace FaceDominator.Tests
             });
             FrmDominator form = TestSite.NewForm();
 
-            System.Threading.Tasks.Task answered = Ui.AnswerDialog("Open", file);
+            Task answered = Ui.AnswerDialog("Open", file);
             Ui.Click(form, "btnAccounts_ManageAccounts_LoadAccounts_Click");
             Assert.True(answered.Wait(10000));
-            Assert.True(System.Threading.SpinWait.SpinUntil(() => Ui.Run(() => Ui.Field<Label>(form, "lblaccounts_ManageAccounts_LoadsAccountsCount").Text) == "4", 10000));
+            Assert.True(SpinWait.SpinUntil(() => Ui.Run(() => Ui.Field<Label>(form, "lblaccounts_ManageAccounts_LoadsAccountsCount").Text) == "4", 10000));
 
             DataGridView grid = Ui.Field<DataGridView>(form, "grvAccounts_ManageAccounts_ManageAccountsDetails");
             Assert.Equal(4, Ui.Run(() => grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0)));

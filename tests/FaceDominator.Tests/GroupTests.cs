@@ -25,13 +25,13 @@ namespace FaceDominator.Tests
                 for (int i = 0; i < namesAndValues.Length; i += 2)
                 {
                     Control control = Ui.Field<Control>(form, namesAndValues[i]);
-                    if (control is CheckBox)
+                    if (control is CheckBox checkBox)
                     {
-                        ((CheckBox)control).Checked = namesAndValues[i + 1] == "true";
+                        checkBox.Checked = namesAndValues[i + 1] == "true";
                     }
-                    else if (control is ComboBox)
+                    else if (control is ComboBox comboBox)
                     {
-                        ((ComboBox)control).SelectedItem = namesAndValues[i + 1];
+                        comboBox.SelectedItem = namesAndValues[i + 1];
                     }
                     else
                     {

@@ -1,3 +1,4 @@
+using System;
 using Accounts;
 using BaseLib;
 using Xunit;
@@ -18,7 +19,7 @@ namespace FaceDominator.Tests
 
             Assert.True(alice.isloggedin);
             Assert.Equal("100001", alice.UserID);
-            Assert.Contains("Welcome, Alice Adams", alice.jalnotecHttpHelper.getHtmlfromUrl(new System.Uri(FBGlobals.Instance.fbhomeurl)));
+            Assert.Contains("Welcome, Alice Adams", alice.jalnotecHttpHelper.getHtmlfromUrl(new Uri(FBGlobals.Instance.fbhomeurl)));
             Assert.False(bob.isloggedin);
         }
     }

@@ -31,10 +31,6 @@ namespace FaceDominator.Tests
         /// <summary>Loads these "user:pass" accounts as the program's loaders do, replacing any loaded before.</summary>
         public static void LoadAccounts(params string[] accounts)
         {
-            if (Site == null)
-            {
-                return;
-            }
             FBGlobals.loadedAccountsDictionary.Clear();
             FBGlobals.listAccounts.Clear();
             foreach (string account in accounts)

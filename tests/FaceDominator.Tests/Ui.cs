@@ -74,7 +74,6 @@ namespace FaceDominator.Tests
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
-    
 
         /// <summary>
         /// The file's lines (none while it is missing), read once its size has held for a moment:
